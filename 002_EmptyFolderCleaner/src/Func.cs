@@ -11,7 +11,7 @@ using System.Security;
 namespace EmptyFolderCleaner
 {
     /// <summary>
-    /// Owns a handle that is closed through NativeMethods.CloseHandle; zero and -1 count as
+    /// Owns a handle that is closed through ProcessInfoHelper.CloseHandle; zero and -1 count as
     /// invalid, so ReleaseHandle never runs for them.
     /// </summary>
     [SecurityPermission(SecurityAction.LinkDemand, UnmanagedCode = true)]
@@ -36,7 +36,7 @@ namespace EmptyFolderCleaner
         }
         protected override bool ReleaseHandle()
         {
-            return NativeMethods.CloseHandle((IntPtr)handle);
+            return ProcessInfoHelper.CloseHandle((IntPtr)handle);
         }
     }
 
@@ -58,7 +58,7 @@ namespace EmptyFolderCleaner
         }
         protected override bool ReleaseHandle()
         {
-            return NativeMethods.CloseHandle((IntPtr)handle);
+            return ProcessInfoHelper.CloseHandle((IntPtr)handle);
         }
     }
 }

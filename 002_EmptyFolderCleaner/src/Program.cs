@@ -49,7 +49,7 @@ namespace EmptyFolderCleaner {
       if (!Module.Portable) {
         RegistryHelper.FixRegistry();
         frmLanguage.SetLanguages();
-        frmLanguage.SetLanguage();
+        Program.SetLanguage();
       }
 
       // Prefix match, so any argument beginning with /uninstall counts. Settings are deleted and

@@ -1789,6 +1789,14 @@ namespace EmptyFolderCleaner
         {
         }
 
+        /// <summary>
+        /// Lays the filter list over the full list, as the filter handlers do.
+        /// </summary>
+        private void ResizeControls()
+        {
+            this.lvDirFilter.Bounds = this.lvDir.Bounds;
+        }
+
         private void dotsSoftwarePRODUCTCATALOGToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start("http://vendor.example/downloads/belbenex-Software-PRODUCT-CATALOG-2015.pdf");
@@ -1924,7 +1932,7 @@ namespace EmptyFolderCleaner
 
             RegistryHelper.SetKeyValue("Language", language_code);
 
-            frmLanguage.SetLanguage();
+            Program.SetLanguage();
 
             bool wasMax = this.WindowState == FormWindowState.Maximized;
             this.WindowState = FormWindowState.Normal;
