@@ -55,5 +55,91 @@ namespace EmptyFolderCleaner.Tests
             Assert.Equal(1, form.tvDir.Nodes.Count);
             Assert.Contains("Empty Found : 2 - Junk Found : 1", App.Get<ToolStripStatusLabel>(form, "tslScanning").Text);
         }
+    
+        [Fact]
+        public void ScanErrorsAreShownAndTheOtherFoldersStillListed()
+        {
+            var root = Dirs.Make("empty");
+            File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
+            var seen = App.Answer(DialogResult.OK);
+            Open(root, root + "/missing");
+            Assert.Equal(new[] { "empty:empty" }, Listed(form.lvDir));
+            Assert.Contains("Error while Scanning Folder : " + root + "/missing", seen.Single());
+        }
+
+        [Fact]
+        public void EscapeCancelsTheScan()
+        {
+            var root = Dirs.Make(Enumerable.Range(0, 300).Select(i => "d" + i + "/a/b").ToArray());
+            Open();
+            Module.InitialDirectories.Add(root);
+            App.Get<ExpTreeLib.CheckedExpTree>(form, "checkedExpTree1").InitialCheckedDirectories.Add(root);
+            App.Call(form, "btnScan_Click", null, null);
+            App.Call(form, "frmMain_KeyDown", null, new KeyEventArgs(Keys.Escape));
+            WaitScan();
+            Assert.Equal("Cancelled", App.Get<ToolStripStatusLabel>(form, "tslEsc").Text);
+            Assert.True(form.lvDir.Items.Count < 900);
+        }
+
+        [Fact]
+        public void FoldersCheckedInTheTreeAreScannedWithoutTheUncheckedOnes()
+        {
+            var root = Dirs.Make("a/empty", "a/skip/empty", "b/empty");
+            Open();
+            var tree = App.Get<ExpTreeLib.CheckedExpTree>(form, "checkedExpTree1");
+            tree.InitialCheckedDirectories.Add(Path.GetDirectoryName(root));
+            tree.RefreshTree(null);
+            TreeView tv = App.Get<TreeView>(tree, "tree");
+            TreeNode node = tv.Nodes[0];
+            foreach (string part in (root + "/a/skip").Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                node.Expand();
+                node = node.Nodes[part];
+            }
+            tree.InitialCheckedDirectories.Clear();
+            Check(tv, node.Parent, true);
+            Check(tv, node, false);
+            App.Call(form, "btnScan_Click", null, null);
+            WaitScan();
+            Assert.Equal(new[] { root + "/a" }, tree.CheckedDirectories);
+            Assert.Equal(new[] { "empty:empty" }, Listed(form.lvDir));
+            Assert.Equal(root + "/a/empty", form.lvDir.Items[0].Text);
+        }
+
+        static void Check(TreeView tv, TreeNode node, bool check)
+        {
+            node.Checked = check;
+            App.Call(tv, "OnAfterCheck", new TreeViewEventArgs(node, TreeViewAction.ByMouse));
+        }
+
+        [Fact]
+        public void FoldersFromTheCommandLineADroppedFolderAndAnEnteredListAreScanned()
+        {
+            var root = Dirs.Make("one/empty", "two/empty", "three/empty");
+            ArgsParser.ParseArgs(new[] { root + "/one", "portable", root + "/none" });
+            Assert.Equal(new[] { root + "/one" }, Module.InitialDirectories);
+            form = new frmMain();
+            form.Show();
+            WaitScan();
+            Assert.Equal(new[] { "empty:empty", "one:empty" }, Listed(form.lvDir));
+
+            var data = new DataObject(DataFormats.FileDrop, new[] { root + "/two", root + "/two/empty/none.txt" });
+            App.Call(form, "frmMain_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<frmMultipleFiles>().FirstOrDefault();
+                if (f == null) return;
+                timer.Stop();
+                App.Get<TextBox>(f, "txtLines").Text = root + "/three\n" + root + "/none";
+                App.Call(f, "btnOK_Click", null, null);
+            };
+            timer.Start();
+            App.Call(form, "enterDirectoryListToolStripMenuItem_Click", null, null);
+            App.Call(form, "btnScan_Click", null, null);
+            WaitScan();
+            Assert.Equal(new[] { root + "/one", root + "/two", root + "/three" }, Module.InitialDirectories);
+            Assert.Equal(6, form.lvDir.Items.Count);
+        }
     }
 }
