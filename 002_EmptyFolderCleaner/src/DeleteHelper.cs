@@ -183,7 +183,7 @@ namespace EmptyFolderCleaner
                             for (int j = 0; j < lstRawToRemoveLV.Count; j++)
                             {
                                 frmMain.Instance.lvDir.Items.Remove(lstRawToRemoveLV[j]);
-                                frmMain.Instance.tvDir.Nodes.Remove(lstRawToRemoveTree[j]);
+                                lstRawToRemoveTree[j].Remove();
 
                                 // The filter list holds separate items, so matches are found by
                                 // their text.
@@ -295,7 +295,7 @@ namespace EmptyFolderCleaner
                             for (int j = 0; j < lstRawToRemoveLV.Count; j++)
                             {
                                 frmMain.Instance.lvDir.Items.Remove(lstRawToRemoveLV[j]);
-                                frmMain.Instance.tvDir.Nodes.Remove(lstRawToRemoveTree[j]);
+                                lstRawToRemoveTree[j].Remove();
 
                                 if (frmMain.Instance.lvDirFilter.Visible)
                                 {

@@ -709,7 +709,7 @@ namespace EmptyFolderCleaner
         delegate void delAddTreeNode(ref TreeNode tnparent, ref TreeNode tn, string ImageKey);
         private void AddTreeNode(ref TreeNode tnparent, ref TreeNode tn, string ImageKey)
         {
-            if (tvDir.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 delAddTreeNode del = new delAddTreeNode(AddTreeNode);
                 // Passing the refs through Invoke boxes them, so changes made on the UI thread to
@@ -867,7 +867,7 @@ namespace EmptyFolderCleaner
 
                 if (etvp.lvSource != null)
                 {
-                    lvDir.Items.Add((ListViewItem)etvp.lvSource.Clone());
+                    lvDir.Items.Add((ListViewItem)etvp.lvSource.Clone()).ImageKey = etvp.tnExcluded.ImageKey;
                 }
 
                 try
@@ -955,7 +955,7 @@ namespace EmptyFolderCleaner
                     lstExcludedTreeNodeParents.Add(etvp);
 
                     lvDir.Items.Remove(temp);
-                    tvDir.Nodes.Remove(tn);
+                    tn.Remove();
                 }
             }
             else
@@ -983,7 +983,7 @@ namespace EmptyFolderCleaner
                     lstExcludedTreeNodeParents.Add(etvp);
 
 
-                    tvDir.Nodes.Remove(tn);
+                    tn.Remove();
                 }
             }
 
@@ -1195,7 +1195,7 @@ namespace EmptyFolderCleaner
 
             lstExcludedTreeNodeParents.Add(etvp);
 
-            tvDir.Nodes.Remove(tno);
+            tno.Remove();
         }
 
         /// <summary>
@@ -1481,6 +1481,7 @@ namespace EmptyFolderCleaner
                         if (rx.IsMatch(temp.Text))
                         {
                             ListViewItem temp2 = (ListViewItem)temp.Clone();
+                            temp2.ImageKey = temp.ImageKey;
                             temp2.Tag = temp;
                             this.lvDirFilter.Items.Add(temp2);
                         }
@@ -1552,6 +1553,7 @@ namespace EmptyFolderCleaner
                         if ((temp.Text.ToLower().Contains(txtFilter.Text.ToLower())) || rx.IsMatch(temp.Text))
                         {
                             ListViewItem temp2 = (ListViewItem)temp.Clone();
+                            temp2.ImageKey = temp.ImageKey;
                             temp2.Tag = temp;
                             this.lvDirFilter.Items.Add(temp2);
                         }

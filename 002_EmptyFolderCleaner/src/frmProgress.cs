@@ -34,7 +34,7 @@ namespace EmptyFolderCleaner
         /// </summary>
         public void IncreaseProgress()
         {
-            if (progressBar1.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 this.BeginInvoke(new MethodInvoker(IncreaseProgress));
             }

@@ -26,7 +26,6 @@ namespace EmptyFolderCleaner.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Home);
             Environment.SetEnvironmentVariable("MONO_PATH", Out);
             Environment.SetEnvironmentVariable("EFC_OPENED", Opened);
-            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(Out, "../../../../../stubs")) + ":" + Environment.GetEnvironmentVariable("PATH"));
             // The main window starts the helper from its own folder, which here is the test host's.
             File.Copy(Path.Combine(Out, "DeleteEmptyFolders.exe"), Path.Combine(Application.StartupPath, "DeleteEmptyFolders.exe"), true);
             Properties.Settings.Default.CheckWeek = false;
@@ -86,7 +85,8 @@ namespace EmptyFolderCleaner.Tests
 
         static string Texts(Control c)
         {
-            string s = "";
+            var msgbox = c.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            string s = msgbox != null ? msgbox.GetValue(c) + "\n" : "";
             foreach (Control child in c.Controls) s += child.Text + "\n" + Texts(child);
             return s;
         }

@@ -141,5 +141,100 @@ namespace EmptyFolderCleaner.Tests
             Assert.Equal(new[] { root + "/one", root + "/two", root + "/three" }, Module.InitialDirectories);
             Assert.Equal(6, form.lvDir.Items.Count);
         }
+    
+        static string[] Checked(ListView lv)
+        {
+            return lv.Items.Cast<ListViewItem>().Where(i => i.Checked).Select(i => Path.GetFileName(i.Text)).OrderBy(n => n).ToArray();
+        }
+
+        [Fact]
+        public void CheckButtonsActOnTheListAndTreeAndOnlyOnTheFilteredItems()
+        {
+            var root = Dirs.Make("one", "two", "junk");
+            File.WriteAllText(Path.Combine(root, "junk/Thumbs.db"), "x");
+            File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
+            Open(root);
+            Assert.Equal(new[] { "junk", "one", "two" }, Checked(form.lvDir));
+            App.Call(form, "btnUncheckAll_Click", null, null);
+            Assert.Empty(Checked(form.lvDir));
+            App.Call(form, "btnCheckJunk_Click", null, null);
+            Assert.Equal(new[] { "junk" }, Checked(form.lvDir));
+            Assert.True(((TreeNode)form.lvDir.Items.Cast<ListViewItem>().Single(i => i.Checked).Tag).Checked);
+            App.Call(form, "btnCheckEmpty_Click", null, null);
+            App.Call(form, "btnInvertSelection_Click", null, null);
+            Assert.Empty(Checked(form.lvDir));
+
+            var filter = App.Get<ComboBox>(form, "txtFilter");
+            filter.Text = "*two";
+            App.Call(form, "txtFilter_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "two" }, form.lvDirFilter.Items.Cast<ListViewItem>().Select(i => Path.GetFileName(i.Text)));
+            App.Call(form, "btnCheckAll_Click", null, null);
+            App.Call(form, "btnInvertSelection_Click", null, null);
+            App.Call(form, "btnCheckEmpty_Click", null, null);
+            Assert.Equal(new[] { "two" }, Checked(form.lvDir));
+            Assert.Equal(new[] { "two" }, Checked(form.lvDirFilter));
+        }
+
+        [Fact]
+        public void FiltersShowMatchingFoldersAndAreKeptAsRecentFilters()
+        {
+            var root = Dirs.Make("alpha", "beta", "gamma");
+            File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
+            Open(root);
+            var regex = App.Get<ComboBox>(form, "txtFilterRegex");
+            regex.Text = "(alpha|gamma)$";
+            App.Call(form, "txtFilterRegex_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "alpha:empty", "gamma:empty" }, Listed(form.lvDirFilter));
+            Assert.True(form.lvDirFilter.Visible && !form.lvDir.Visible);
+            Assert.Equal("(alpha|gamma)$|||", SettingsHelper.FiltersRegex);
+
+            var seen = App.Answer(DialogResult.OK);
+            regex.Text = "(";
+            App.Call(form, "txtFilterRegex_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Contains("Invalid regular expression !", seen.Single());
+
+            var filter = App.Get<ComboBox>(form, "txtFilter");
+            filter.Text = "BET";
+            App.Call(form, "txtFilter_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "beta:empty" }, Listed(form.lvDirFilter));
+            filter.Text = "?lph?";
+            App.Call(form, "txtFilter_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "?lph?", "BET" }, filter.Items.Cast<string>());
+            filter.SelectedIndex = 1;
+            Assert.Equal(new[] { "beta:empty" }, Listed(form.lvDirFilter));
+            Assert.Contains("<Filters>BET|||?lph?|||</Filters>", File.ReadAllText(App.SettingsFile));
+
+            App.Call(form, "btnDeleteFilter_Click", null, null);
+            Assert.True(form.lvDir.Visible && !form.lvDirFilter.Visible);
+        }
+
+        [Fact]
+        public void ContextMenusExcludeIncludeAndProtect()
+        {
+            var root = Dirs.Make("a", "b");
+            File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
+            Open(root);
+            var lvExcluded = App.Get<ListView>(form, "lvExcluded");
+            form.lvDir.Items[0].Selected = true;
+            string first = form.lvDir.Items[0].Text;
+            App.Call(form, "excludeToolStripMenuItem_Click", null, null);
+            Assert.Equal(new[] { first }, lvExcluded.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.DoesNotContain(first, form.lvDir.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Single(form.tvDir.Nodes[0].Nodes);
+
+            App.Get<TabControl>(form, "tabControl1").SelectedIndex = 2;
+            lvExcluded.Items[0].Selected = true;
+            App.Call(form, "includeToolStripMenuItem_Click", null, null);
+            Assert.Empty(lvExcluded.Items);
+            Assert.Equal(2, form.lvDir.Items.Count);
+            Assert.Equal(2, form.tvDir.Nodes[0].Nodes.Count);
+
+            App.Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+            foreach (ListViewItem item in form.lvDir.Items) item.Selected = item.Index == 0;
+            App.Call(form, "addToProtectedFoldersToolStripMenuItem_Click", null, null);
+            Assert.Equal("protected", form.lvDir.Items[0].ImageKey);
+            SettingsHelper.ProtectedDirectories = SettingsHelper.ProtectedDirectories;
+            Assert.Contains("<ProtectedDirectory>" + form.lvDir.Items[0].Text + "</ProtectedDirectory>", File.ReadAllText(App.SettingsFile));
+        }
     }
 }
