@@ -59,22 +59,24 @@ namespace EmptyFolderCleaner.Tests
         }
 
         /// <summary>
-        /// Answers the next modal window (a message box or a dialog) with the given result, and
-        /// keeps the text it showed.
+        /// Answers the next modal windows (message boxes or dialogs), one result each, and keeps
+        /// the text each showed.
         /// </summary>
-        public static List<string> Answer(DialogResult result)
+        public static List<string> Answer(params DialogResult[] results)
         {
             var seen = new List<string>();
+            var answered = new List<Form>();
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f.Modal)
+                    if (f.Modal && !answered.Contains(f))
                     {
-                        timer.Stop();
+                        answered.Add(f);
                         seen.Add(f.Text + "\n" + Texts(f));
-                        f.DialogResult = result;
+                        f.DialogResult = results[seen.Count - 1];
+                        if (seen.Count == results.Length) timer.Stop();
                         return;
                     }
                 }

@@ -236,5 +236,62 @@ namespace EmptyFolderCleaner.Tests
             SettingsHelper.ProtectedDirectories = SettingsHelper.ProtectedDirectories;
             Assert.Contains("<ProtectedDirectory>" + form.lvDir.Items[0].Text + "</ProtectedDirectory>", File.ReadAllText(App.SettingsFile));
         }
+    
+        /// <summary>Scans a folder with two empty folders and a kept one, unchecks one, deletes.</summary>
+        string DeleteChecked(out List<string> seen, params DialogResult[] answers)
+        {
+            var root = Dirs.Make("gone", "stays", "full");
+            File.WriteAllText(Path.Combine(root, "full/a.txt"), "x");
+            Open(root);
+            form.lvDir.Items.Cast<ListViewItem>().Single(i => i.Text.EndsWith("stays")).Checked = false;
+            Properties.Settings.Default.ShowOperationCompletedMsg = answers.Length > 0;
+            seen = App.Answer(new[] { DialogResult.Yes }.Concat(answers).ToArray());
+            App.Call(form, "btnDeleteEmpty_Click", null, null);
+            Assert.False(Directory.Exists(Path.Combine(root, "gone")));
+            Assert.True(Directory.Exists(Path.Combine(root, "stays")));
+            Assert.Equal(new[] { "stays:empty" }, Listed(form.lvDir));
+            Assert.Equal(new[] { "stays" }, form.tvDir.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            return root;
+        }
+
+        [Fact]
+        public void DeleteRemovesTheCheckedFoldersAfterConfirmation()
+        {
+            List<string> seen;
+            DeleteChecked(out seen, DialogResult.OK);
+            Assert.Contains("Warning : Irreversible damages", seen[0]);
+            Assert.Contains("Operation completed successfully !\r\n\r\nEmpty Folders Deleted : 1 / 1", seen[1]);
+        }
+
+        [Fact]
+        public void DeleteToTheRecycleBin()
+        {
+            SettingsHelper.DeleteRecycle = true;
+            List<string> seen;
+            DeleteChecked(out seen);
+        }
+
+        [Fact]
+        public void DeleteWithBackupWritesAZipAndAnUndoEntry()
+        {
+            SettingsHelper.Backup = true;
+            List<string> seen;
+            var root = DeleteChecked(out seen);
+            UndoFile undo = SettingsHelper.UndoFiles.Single();
+            Assert.True(File.Exists(undo.ZipFile));
+            Assert.Contains(root + "/gone", File.ReadAllText(undo.XmlFile));
+            Assert.Contains("ZipFile=\"" + undo.ZipFile + "\"", File.ReadAllText(App.SettingsFile));
+        }
+
+        [Fact]
+        public void NoFolderIsDeletedWhenTheConfirmationIsAnsweredNo()
+        {
+            var root = Dirs.Make("empty");
+            File.WriteAllText(Path.Combine(root, "a.txt"), "x");
+            Open(root);
+            App.Answer(DialogResult.No);
+            App.Call(form, "btnDeleteEmpty_Click", null, null);
+            Assert.True(Directory.Exists(Path.Combine(root, "empty")));
+        }
     }
 }
