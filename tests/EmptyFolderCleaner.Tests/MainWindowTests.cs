@@ -293,5 +293,79 @@ namespace EmptyFolderCleaner.Tests
             App.Call(form, "btnDeleteEmpty_Click", null, null);
             Assert.True(Directory.Exists(Path.Combine(root, "empty")));
         }
+    
+        [Fact]
+        public void OptionsAreSavedOnOkAndUsedByTheNextScan()
+        {
+            var root = Dirs.Make("skipme/empty", "junk0", "keepfile", "deep/a/b", "plain");
+            File.WriteAllText(Path.Combine(root, "junk0/log.tmp"), "data");
+            File.WriteAllText(Path.Combine(root, "keepfile/keep.me"), "");
+            File.WriteAllText(Path.Combine(root, "x.txt"), "x");
+            var options = new frmOptions();
+            options.Show();
+            App.Get<TextBox>(options, "txtIgnore").Text = "skip*";
+            App.Call(options, "btnAddIgnore_Click", null, null);
+            App.Get<TextBox>(options, "txtJunkFileRegex").Text = ".*\\.tmp";
+            App.Call(options, "btnAddJunk_Click", null, null);
+            App.Get<TextBox>(options, "txtProtectedFile").Text = "*.me";
+            App.Call(options, "btnAddProtectedFile_Click", null, null);
+            App.Get<ComboBox>(options, "cmbMaxDepth").Text = "2";
+            App.Get<RadioButton>(options, "rdDeleteRecycle").Checked = true;
+            App.Call(options, "btnOK_Click", null, null);
+            options.Dispose();
+
+            string xml = File.ReadAllText(App.SettingsFile);
+            Assert.Contains("<IgnoreDirectory>skip*</IgnoreDirectory>", xml);
+            Assert.Contains("<JunkFile>Regex : .*\\.tmp</JunkFile>", xml);
+            Assert.Contains("<ProtectedFile>*.me</ProtectedFile>", xml);
+            Assert.Contains("<MaxDepth>2</MaxDepth>", xml);
+            Assert.Contains("<DeleteRecycle>True</DeleteRecycle>", xml);
+
+            Open(root);
+            Assert.Equal(new[] { "junk0:trash", "plain:empty" }, Listed(form.lvDir));
+        }
+
+        [Fact]
+        public void OptionsAreNotSavedOnCancel()
+        {
+            string before = File.ReadAllText(App.SettingsFile);
+            var options = new frmOptions();
+            options.Show();
+            App.Get<TextBox>(options, "txtIgnore").Text = "skip*";
+            App.Call(options, "btnAddIgnore_Click", null, null);
+            App.Get<CheckBoxToolTip>(options, "chkIgnoreHidden").Checked = true;
+            App.Call(options, "btnCancel_Click", null, null);
+            Assert.Equal(DialogResult.Cancel, options.DialogResult);
+            options.Dispose();
+            Assert.Equal(before, File.ReadAllText(App.SettingsFile));
+        }
+
+        [Fact]
+        public void ScanLeavesOutProtectedIgnoredAndHiddenFolders()
+        {
+            var root = Dirs.Make("prot/inner", ".hidden", "ignored/x", "zero", "sys");
+            File.WriteAllText(Path.Combine(root, "zero/empty.log"), "");
+            File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
+            SettingsHelper.ProtectedDirectories = new List<string> { root + "/prot" };
+            SettingsHelper.IgnoreDirectories = new List<string> { "Regex : ign.*" };
+            SettingsHelper.IgnoreHidden = true;
+            Open(root);
+            Assert.Equal(new[] { "inner:empty", "sys:empty", "zero:trash" }, Listed(form.lvDir));
+        }
+
+        [Fact]
+        public void WithoutTheEmptySubfoldersRuleAFolderWithEmptyAndFullSubfoldersIsEmpty()
+        {
+            var root = Dirs.Make("mixed/empty", "mixed/full");
+            File.WriteAllText(Path.Combine(root, "mixed/full/a.txt"), "x");
+            File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
+            Open(root);
+            Assert.Equal(new[] { "empty:empty" }, Listed(form.lvDir));
+            Assert.Equal("emptysubs", form.tvDir.Nodes[0].Nodes[0].ImageKey);
+            form.Dispose();
+            SettingsHelper.EmptySubs = false;
+            Open(root);
+            Assert.Equal(new[] { "empty:empty", "mixed:empty" }, Listed(form.lvDir));
+        }
     }
 }
