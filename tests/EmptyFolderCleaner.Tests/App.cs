@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -83,6 +84,29 @@ namespace EmptyFolderCleaner.Tests
             };
             timer.Start();
             return seen;
+        }
+
+        /// <summary>
+        /// Fills the file name into the next file dialog and presses its Open or Save button.
+        /// </summary>
+        public static void ChooseFile(string path)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    var ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
+                    if (f.Modal && ok != null)
+                    {
+                        timer.Stop();
+                        f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        ok.PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
         }
 
         static string Texts(Control c)

@@ -52,7 +52,7 @@ namespace EmptyFolderCleaner.Tests
             File.WriteAllText(Path.Combine(root, "full/a.txt"), "x");
             Open(root);
             Assert.Equal(new[] { "empty:empty", "junk:trash", "sub:empty" }, Listed(form.lvDir));
-            Assert.Equal(1, form.tvDir.Nodes.Count);
+            Assert.Single(form.tvDir.Nodes);
             Assert.Contains("Empty Found : 2 - Junk Found : 1", App.Get<ToolStripStatusLabel>(form, "tslScanning").Text);
         }
     
@@ -366,6 +366,82 @@ namespace EmptyFolderCleaner.Tests
             SettingsHelper.EmptySubs = false;
             Open(root);
             Assert.Equal(new[] { "empty:empty", "mixed:empty" }, Listed(form.lvDir));
+        }
+    
+        [Fact]
+        public void ScanListIsSavedAndOpensAgain()
+        {
+            var root = Dirs.Make("one/empty", "one/left/empty", "two/empty");
+            File.WriteAllText(Path.Combine(root, "two/keep.txt"), "x");
+            Open(root + "/one");
+            var tree = App.Get<ExpTreeLib.CheckedExpTree>(form, "checkedExpTree1");
+            tree.CheckedDirectories.Add(root + "/two");
+            tree.ExplicitNotCheckedSubDirectories.Add(root + "/one/left");
+            var list = Path.Combine(root, "scan list.txt");
+            App.ChooseFile(list);
+            App.Call(form, "saveScanListToTextFileToolStripMenuItem_Click", null, null);
+            Assert.Equal(new[] { "### INITIAL DIRECTORIES ###", root + "/one", "### DIRECTORIES ###", root + "/two", "### EXCLUDE DIRECTORIES ###", root + "/one/left" },
+                File.ReadAllLines(list));
+
+            form.Dispose();
+            Open();
+            App.ChooseFile(list);
+            App.Call(form, "openScanListTextFileToolStripMenuItem_Click", null, null);
+            App.Call(form, "btnScan_Click", null, null);
+            WaitScan();
+            Assert.Equal(new[] { root + "/one/empty", root + "/two/empty" }, form.lvDir.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+        }
+
+        [Fact]
+        public void EmptyAndJunkFoldersAreSavedToTextFiles()
+        {
+            var root = Dirs.Make("empty", "junk");
+            File.WriteAllText(Path.Combine(root, "junk/Thumbs.db"), "x");
+            File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
+            Open(root);
+            App.ChooseFile(root + "/empty.txt");
+            App.Call(form, "saveEmptyFoldersToTextFileToolStripMenuItem_Click", null, null);
+            App.ChooseFile(root + "/junk.txt");
+            App.Call(form, "saveJunkForlderToTextFileToolStripMenuItem_Click", null, null);
+            Assert.Equal(new[] { root + "/empty" }, File.ReadAllLines(root + "/empty.txt"));
+            Assert.Equal(new[] { root + "/junk" }, File.ReadAllLines(root + "/junk.txt"));
+        }
+
+        [Fact]
+        public void TheTitleSaysTrialAndTheBuyMenuStays()
+        {
+            Open();
+            Assert.Equal("", frmAbout.LDT);
+            Assert.EndsWith(" - TRIAL VERSION - UNLICENSED - PLEASE BUY !", form.Text);
+            Assert.True(App.Get<ToolStripMenuItem>(form, "buyToolStripMenuItem").Visible);
+        }
+
+        [Fact]
+        public void PositionAndSizeComeBackOnTheNextStart()
+        {
+            Open();
+            form.Bounds = new System.Drawing.Rectangle(30, 40, 800, 600);
+            App.Call(form, "SavePostionAndSize");
+            Assert.Equal("30,40,800,600,False,False", SettingsHelper.PositionSize);
+            form.Dispose();
+            Open();
+            Assert.Equal(new System.Drawing.Rectangle(30, 40, 800, 600), form.Bounds);
+        }
+
+        [Fact]
+        public void ChoosingALanguageStoresItAndRebuildsTheWindow()
+        {
+            RegistryHelper.FixRegistry();
+            frmLanguage.SetLanguages();
+            Open();
+            var oldTree = form.tvDir;
+            var item = App.Get<ToolStripMenuItem>(form, "languages1ToolStripMenuItem").DropDownItems.Cast<ToolStripMenuItem>().First(i => (string)i.Tag == "de-DE");
+            item.PerformClick();
+            Assert.Equal("de-DE", RegistryHelper.GetKeyValue("Language"));
+            Assert.Equal("de-DE", System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+            Assert.NotSame(oldTree, form.tvDir);
+            RegistryHelper.SetKeyValue("Language", "en-US");
+            Program.SetLanguage();
         }
     }
 }
