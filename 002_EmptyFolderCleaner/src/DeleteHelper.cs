@@ -30,7 +30,9 @@ namespace EmptyFolderCleaner
             string tempPath = (Module.Portable ? Application.StartupPath : Path.GetTempPath());
 
             // The temp list and the backup XML "Index" attributes follow this case-insensitive
-            // order.
+            // order. The view lists keep the order before sorting, so an index the helper reports
+            // is looked up by folder in dirsBeforeSort.
+            List<string> dirsBeforeSort = new List<string>(dirs);
             dirs.Sort(new CaseInsensitiveDirComparer());
 
             string err = "";
@@ -175,6 +177,7 @@ namespace EmptyFolderCleaner
                                 // Entries that are not integers are skipped.
                                 if (int.TryParse(delIndexes[j], out generatedIndex))
                                 {
+                                    generatedIndex = dirsBeforeSort.IndexOf(dirs[generatedIndex]);
                                     lstRawToRemoveLV.Add(lstSelectedItemsLV[generatedIndex]);
                                     lstRawToRemoveTree.Add(lstSelectedItemsTree[generatedIndex]);
                                 }
@@ -287,6 +290,7 @@ namespace EmptyFolderCleaner
                                 int generatedIndex = 0;
                                 if (int.TryParse(delIndexes[j], out generatedIndex))
                                 {
+                                    generatedIndex = dirsBeforeSort.IndexOf(dirs[generatedIndex]);
                                     lstRawToRemoveLV.Add(lstSelectedItemsLV[generatedIndex]);
                                     lstRawToRemoveTree.Add(lstSelectedItemsTree[generatedIndex]);
                                 }

@@ -493,12 +493,12 @@ namespace EmptyFolderCleaner
                                 break;
                             }
 
-                            // Zero-length files count as junk unless their name matches the
-                            // protected-file patterns. Files with content count as junk only if
-                            // their name matches the junk patterns. For example, a folder holding
-                            // one 0-byte "a.txt" and one 10-byte file matching the junk pattern is
-                            // still classed as junk.
-                            if (fi.Length == 0)
+                            // With Junk0 on, zero-length files count as junk unless their name
+                            // matches the protected-file patterns. Other files count as junk only
+                            // if their name matches the junk patterns. For example, with Junk0 on, a
+                            // folder holding one 0-byte "a.txt" and one 10-byte file matching the
+                            // junk pattern is still classed as junk.
+                            if (fi.Length == 0 && SettingsHelper.Junk0)
                             {
                                 if (FilenameIsInNotDeleteList(fi.Name))
                                 {
@@ -913,21 +913,13 @@ namespace EmptyFolderCleaner
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            try
-            {
-                checkedExpTree1 = new ExpTreeLib.CheckedExpTree();
-            }
-            catch
-            {
-            }
-
             frmAbout f = new frmAbout();
             f.ShowDialog();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            this.Close();
         }
 
         /// <summary>
@@ -1263,7 +1255,7 @@ namespace EmptyFolderCleaner
                 for (int i = 0; i < lvExcluded.SelectedItems.Count; i++)
                 {
                     ListViewItem temp = lvExcluded.SelectedItems[i];
-                    Process.Start(temp.ToolTipText);
+                    Process.Start(temp.Text);
                 }
             }
 
@@ -1465,7 +1457,7 @@ namespace EmptyFolderCleaner
                 try
                 {
                     CurrentFilter = "";
-                    CurrentFilterRegex = "";
+                    CurrentFilterRegex = txtFilterRegex.Text;
                     SettingsHelper.AddRecentFilterRegex(txtFilterRegex.Text, txtFilterRegex);
 
                     this.Cursor = Cursors.WaitCursor;
@@ -1884,7 +1876,7 @@ namespace EmptyFolderCleaner
             for (int j = 0; j < this.languages1ToolStripMenuItem.DropDownItems.Count; j++)
             {
                 ToolStripMenuItem temp = (ToolStripMenuItem)this.languages1ToolStripMenuItem.DropDownItems[j];
-                if (temp == tiLang)
+                if (temp.Tag.ToString() == s)
                 {
                     temp.Checked = true;
                 }
@@ -1897,7 +1889,7 @@ namespace EmptyFolderCleaner
             for (int j = 0; j < this.languages2ToolStripMenuItem.DropDownItems.Count; j++)
             {
                 ToolStripMenuItem temp = (ToolStripMenuItem)this.languages2ToolStripMenuItem.DropDownItems[j];
-                if (temp == tiLang)
+                if (temp.Tag.ToString() == s)
                 {
                     temp.Checked = true;
                 }
@@ -1910,7 +1902,7 @@ namespace EmptyFolderCleaner
             for (int j = 0; j < this.languages3ToolStripMenuItem.DropDownItems.Count; j++)
             {
                 ToolStripMenuItem temp = (ToolStripMenuItem)this.languages3ToolStripMenuItem.DropDownItems[j];
-                if (temp == tiLang)
+                if (temp.Tag.ToString() == s)
                 {
                     temp.Checked = true;
                 }
@@ -2259,6 +2251,7 @@ namespace EmptyFolderCleaner
         /// </summary>
         private void saveEmptyFoldersToTextFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            tabControl1.SelectedIndex = 1;
             SaveFileDialog sf = new SaveFileDialog();
             sf.Filter = "Text Files (*.txt)|*.txt";
             if (sf.ShowDialog() == DialogResult.OK)
@@ -2306,6 +2299,7 @@ namespace EmptyFolderCleaner
 
         private void saveJunkForlderToTextFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            tabControl1.SelectedIndex = 1;
             SaveFileDialog sf = new SaveFileDialog();
             sf.Filter = "Text Files (*.txt)|*.txt";
             if (sf.ShowDialog() == DialogResult.OK)

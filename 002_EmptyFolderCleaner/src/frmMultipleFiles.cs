@@ -5,13 +5,13 @@ namespace EmptyFolderCleaner
 {
     /// <summary>
     /// A non-modal window for entering a list of folders, one a line. OK keeps the lines in Lines
-    /// and hides the window; Cancel hides it with Cancelled set.
+    /// and hides the window; Cancel or closing it leaves Cancelled set.
     /// </summary>
     public partial class frmMultipleFiles : Form
     {
         public static string[] Lines = new string[0];
 
-        public bool Cancelled = false;
+        public bool Cancelled = true;
 
         public frmMultipleFiles()
         {

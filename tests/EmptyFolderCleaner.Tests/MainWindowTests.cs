@@ -125,21 +125,34 @@ namespace EmptyFolderCleaner.Tests
 
             var data = new DataObject(DataFormats.FileDrop, new[] { root + "/two", root + "/two/empty/none.txt" });
             App.Call(form, "frmMain_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
+            EnterDirectoryList(f =>
             {
-                var f = Application.OpenForms.OfType<frmMultipleFiles>().FirstOrDefault();
-                if (f == null) return;
-                timer.Stop();
                 App.Get<TextBox>(f, "txtLines").Text = root + "/three\n" + root + "/none";
                 App.Call(f, "btnOK_Click", null, null);
-            };
-            timer.Start();
-            App.Call(form, "enterDirectoryListToolStripMenuItem_Click", null, null);
+            });
             App.Call(form, "btnScan_Click", null, null);
             WaitScan();
             Assert.Equal(new[] { root + "/one", root + "/two", root + "/three" }, Module.InitialDirectories);
             Assert.Equal(6, form.lvDir.Items.Count);
+
+            // Closed by its window's button, the entry window adds nothing, not even the lines entered before.
+            Module.InitialDirectories.Remove(root + "/three");
+            EnterDirectoryList(f => f.Close());
+            Assert.Equal(new[] { root + "/one", root + "/two" }, Module.InitialDirectories);
+        }
+
+        void EnterDirectoryList(Action<frmMultipleFiles> act)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var f = Application.OpenForms.OfType<frmMultipleFiles>().FirstOrDefault(w => w.Visible);
+                if (f == null) return;
+                timer.Stop();
+                act(f);
+            };
+            timer.Start();
+            App.Call(form, "enterDirectoryListToolStripMenuItem_Click", null, null);
         }
     
         static string[] Checked(ListView lv)
@@ -186,6 +199,8 @@ namespace EmptyFolderCleaner.Tests
             App.Call(form, "txtFilterRegex_KeyDown", null, new KeyEventArgs(Keys.Return));
             Assert.Equal(new[] { "alpha:empty", "gamma:empty" }, Listed(form.lvDirFilter));
             Assert.True(form.lvDirFilter.Visible && !form.lvDir.Visible);
+            ((TreeNode)form.lvDir.Items.Cast<ListViewItem>().Single(i => i.Text.EndsWith("alpha")).Tag).Checked = false;
+            Assert.Equal(new[] { "gamma" }, Checked(form.lvDirFilter));
             Assert.Equal("(alpha|gamma)$|||", SettingsHelper.FiltersRegex);
 
             var seen = App.Answer(DialogResult.OK);
@@ -224,6 +239,9 @@ namespace EmptyFolderCleaner.Tests
 
             App.Get<TabControl>(form, "tabControl1").SelectedIndex = 2;
             lvExcluded.Items[0].Selected = true;
+            // Explore hands the folder to the desktop's opener, which Debian's Mono finds but never runs.
+            Exception x = Record.Exception(() => App.Call(form, "cmiExcludedExplore_Click", null, null));
+            Assert.True(x == null || x.InnerException is System.ComponentModel.Win32Exception, x?.InnerException.Message);
             App.Call(form, "includeToolStripMenuItem_Click", null, null);
             Assert.Empty(lvExcluded.Items);
             Assert.Equal(2, form.lvDir.Items.Count);
@@ -284,6 +302,22 @@ namespace EmptyFolderCleaner.Tests
         }
 
         [Fact]
+        public void AFolderThatCannotBeDeletedStaysListedAndTheErrorIsShown()
+        {
+            var root = Dirs.Make("B_ok", "a_fail", "c_ok");
+            File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
+            Open(root);
+            // Under MONO_IOMAP a backslash in a name reads as a folder separator, so the helper cannot remove this file.
+            System.Diagnostics.Process.Start("touch", "'" + root + "/a_fail/x\\y'").WaitForExit();
+            var seen = App.Answer(DialogResult.Yes, DialogResult.OK);
+            App.Call(form, "btnDeleteEmpty_Click", null, null);
+            Assert.Equal(new[] { "a_fail" }, Directory.GetDirectories(root).Select(Path.GetFileName));
+            Assert.Equal(new[] { "a_fail:empty" }, Listed(form.lvDir));
+            Assert.Equal(new[] { "a_fail" }, form.tvDir.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Contains("Error could not Delete the following Folders !", seen[1]);
+        }
+
+        [Fact]
         public void NoFolderIsDeletedWhenTheConfirmationIsAnsweredNo()
         {
             var root = Dirs.Make("empty");
@@ -297,9 +331,10 @@ namespace EmptyFolderCleaner.Tests
         [Fact]
         public void OptionsAreSavedOnOkAndUsedByTheNextScan()
         {
-            var root = Dirs.Make("skipme/empty", "junk0", "keepfile", "deep/a/b", "plain");
+            var root = Dirs.Make("skipme/empty", "junk0", "keepfile", "deep/a/b", "plain", "zero");
             File.WriteAllText(Path.Combine(root, "junk0/log.tmp"), "data");
             File.WriteAllText(Path.Combine(root, "keepfile/keep.me"), "");
+            File.WriteAllText(Path.Combine(root, "zero/a.txt"), "");
             File.WriteAllText(Path.Combine(root, "x.txt"), "x");
             var options = new frmOptions();
             options.Show();
@@ -311,6 +346,7 @@ namespace EmptyFolderCleaner.Tests
             App.Call(options, "btnAddProtectedFile_Click", null, null);
             App.Get<ComboBox>(options, "cmbMaxDepth").Text = "2";
             App.Get<RadioButton>(options, "rdDeleteRecycle").Checked = true;
+            App.Get<CheckBoxToolTip>(options, "chkJunk0").Checked = false;
             App.Call(options, "btnOK_Click", null, null);
             options.Dispose();
 
@@ -320,6 +356,7 @@ namespace EmptyFolderCleaner.Tests
             Assert.Contains("<ProtectedFile>*.me</ProtectedFile>", xml);
             Assert.Contains("<MaxDepth>2</MaxDepth>", xml);
             Assert.Contains("<DeleteRecycle>True</DeleteRecycle>", xml);
+            Assert.Contains("<Junk0>False</Junk0>", xml);
 
             Open(root);
             Assert.Equal(new[] { "junk0:trash", "plain:empty" }, Listed(form.lvDir));
@@ -399,8 +436,10 @@ namespace EmptyFolderCleaner.Tests
             File.WriteAllText(Path.Combine(root, "junk/Thumbs.db"), "x");
             File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
             Open(root);
+            App.Get<TabControl>(form, "tabControl1").SelectedIndex = 0;
             App.ChooseFile(root + "/empty.txt");
             App.Call(form, "saveEmptyFoldersToTextFileToolStripMenuItem_Click", null, null);
+            App.Get<TabControl>(form, "tabControl1").SelectedIndex = 2;
             App.ChooseFile(root + "/junk.txt");
             App.Call(form, "saveJunkForlderToTextFileToolStripMenuItem_Click", null, null);
             Assert.Equal(new[] { root + "/empty" }, File.ReadAllLines(root + "/empty.txt"));
@@ -408,12 +447,22 @@ namespace EmptyFolderCleaner.Tests
         }
 
         [Fact]
-        public void TheTitleSaysTrialAndTheBuyMenuStays()
+        public void TheTitleSaysTrialAndTheBuyMenuStaysAndAfterAboutTheScanStillReadsTheTree()
         {
-            Open();
+            var root = Dirs.Make("empty");
+            File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
+            Open(root);
             Assert.Equal("", frmAbout.LDT);
             Assert.EndsWith(" - TRIAL VERSION - UNLICENSED - PLEASE BUY !", form.Text);
             Assert.True(App.Get<ToolStripMenuItem>(form, "buyToolStripMenuItem").Visible);
+
+            App.Get<ToolStripMenuItem>(form, "showOperationCompletedMessageToolStripMenuItem").Checked = true;
+            var seen = App.Answer(DialogResult.OK, DialogResult.OK);
+            App.Call(form, "aboutToolStripMenuItem_Click", null, null);
+            App.Call(form, "btnScan_Click", null, null);
+            WaitScan();
+            Assert.Contains("Operation completed successfully !", seen[1]);
+            Assert.Equal(new[] { "empty:empty" }, Listed(form.lvDir));
         }
 
         [Fact]
@@ -440,6 +489,8 @@ namespace EmptyFolderCleaner.Tests
             Assert.Equal("de-DE", RegistryHelper.GetKeyValue("Language"));
             Assert.Equal("de-DE", System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
             Assert.NotSame(oldTree, form.tvDir);
+            Assert.Equal(new[] { "de-DE" }, new[] { "languages1ToolStripMenuItem", "languages2ToolStripMenuItem", "languages3ToolStripMenuItem" }
+                .SelectMany(m => App.Get<ToolStripMenuItem>(form, m).DropDownItems.Cast<ToolStripMenuItem>()).Where(i => i.Checked).Select(i => (string)i.Tag));
             RegistryHelper.SetKeyValue("Language", "en-US");
             Program.SetLanguage();
         }
