@@ -32,7 +32,7 @@ namespace EmptyFolderCleaner
 
             // For example, cmbkey "MD5Value" opens "Software\brimevio Software\Empty Folder
             // Cleaner\MD5Value" under HKCU, because AppRegKey ends with a backslash.
-            Microsoft.Win32.RegistryKey rgkMircco =
+            using Microsoft.Win32.RegistryKey rgkMircco =
                 Microsoft.Win32.Registry.CurrentUser.OpenSubKey(AppRegKey + cmbkey);
 
             if (rgkMircco != null)
@@ -57,7 +57,7 @@ namespace EmptyFolderCleaner
         {
             if (Module.Portable) return "";
 
-            Microsoft.Win32.RegistryKey rgkMircco =
+            using Microsoft.Win32.RegistryKey rgkMircco =
                 Microsoft.Win32.Registry.CurrentUser.OpenSubKey(AppRegKey);
 
             // A missing key or a missing value both come back as "", so callers cannot tell them
@@ -90,7 +90,7 @@ namespace EmptyFolderCleaner
                 if (rgkMircco != null)
                     rgkMircco.SetValue(keystr, keyvalue);
 
-                return true;
+                return rgkMircco != null;
             }
             catch
             {
@@ -180,8 +180,9 @@ namespace EmptyFolderCleaner
                 }
                 catch { }
 
-                // Runs even when an exception was caught, so the newest entry ends up selected.
-                cmb.SelectedIndex = 0;
+                // Runs even when an exception was caught, so the newest entry, if any, ends up
+                // selected.
+                if (cmb.Items.Count > 0) cmb.SelectedIndex = 0;
                 
                 AddingCombo = false;
             }
@@ -369,7 +370,7 @@ namespace EmptyFolderCleaner
                 {
                     return true;
                 }
-                else if (Directory.Exists(lstind[j]) && file.StartsWith(lstind[j].ToLower()))
+                else if (Directory.Exists(lstind[j]) && file.StartsWith(lstind[j].ToLower().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
                 {
                     return true;
                 }
@@ -466,17 +467,16 @@ namespace EmptyFolderCleaner
                 {
                     string _item = frmMain.lst[l].LockedFile;
 
-                    // Selects entries whose path equals a selected item or lies beneath a selected
-                    // folder.
-                    if (FileShouldCheck(_item, lstind))
+                    // Selects entries whose path equals this selected item or lies beneath it.
+                    if (FileShouldCheck(_item, lstind.GetRange(i, 1)))
                     {
                         try
                         {
                             if (frmMain.lst[l].IsModule)
                             {
-                                su = DetectOpenFiles.UnloadRemoteModule(frmMain.lst[l]);
-                                if (!su)
+                                if (!DetectOpenFiles.UnloadRemoteModule(frmMain.lst[l]))
                                 {
+                                    su = false;
                                     result.Success = false;
                                     result.err += TranslateHelper.Translate("Error. Could not close Handle of File") + " : " + frmMain.lst[l].LockedFile +
                                                 " - " + TranslateHelper.Translate("Process") + " : " + frmMain.lst[l].ProcessFilepath + "\n";

@@ -330,8 +330,9 @@ namespace EmptyFolderCleaner
             catch (Exception ex)
             {
                 // Any failure in the steps above lands here: a missing result file, a failed
-                // process start, a bad count.
+                // process start, a bad count. The progress window is hidden as on success.
                 err += TranslateHelper.Translate("Error could not Delete Files. Error : ") + ex.Message + "\r\n";
+                frmMain.Instance.frmProgressForm?.HideForm();
             }
 
             // stop background thread 

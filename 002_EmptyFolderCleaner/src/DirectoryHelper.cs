@@ -21,9 +21,9 @@ namespace EmptyFolderCleaner
             // A missing source is silently ignored.
             if (Directory.Exists(strSourceDir))
             {
-                // Directory.Move cannot cross volumes. On the same root the source is always
-                // moved, whatever bDelSource says.
-                if (Directory.GetDirectoryRoot(strSourceDir) == Directory.GetDirectoryRoot(strDestDir))
+                // Directory.Move cannot cross volumes. On the same root the source is moved when
+                // bDelSource is set; otherwise it is copied and kept.
+                if (bDelSource && Directory.GetDirectoryRoot(strSourceDir) == Directory.GetDirectoryRoot(strDestDir))
                 {
                     Directory.Move(strSourceDir, strDestDir);
                 }

@@ -114,6 +114,7 @@ namespace EmptyFolderCleaner {
           }
 
           // From here on both variables refer to the application's own key.
+          RegistryKey1.Close();
           RegistryKey1 = RegistryKey2;
           bool changeMenuCaption = false;
           if (RegistryKey1.GetValue("Language") == null) {

@@ -37,11 +37,12 @@ namespace EmptyFolderCleaner {
         // constructor throw ArgumentException and stops the rebuild part-way.
         if (SettingsHelper.IgnoreDirectories[ii].StartsWith("Regex : ")) {
           string str = SettingsHelper.IgnoreDirectories[ii].Substring("Regex : ".Length);
-          // An entry naming an existing folder is escaped and anchored only at the start. It
-          // therefore matches that full path and everything below it.
+          // An entry naming an existing folder is escaped and must be followed by a separator or
+          // the end. It therefore matches that full path and everything below it, not a sibling
+          // whose name begins with it.
           if ((Module.IsValidDiretory(str)) && (Directory.Exists(str))) {
             RegexIgnoreDirectoriesIsExact.Add(true);
-            reg = new Regex("^(?:" + Module.RegexEscape(SettingsHelper.IgnoreDirectories[ii].Substring("Regex : ".Length)) + ")", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+            reg = new Regex("^(?:" + Module.RegexEscape(str.TrimEnd('\\', '/')) + @")(?:[\\/]|$)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
           } else {
             RegexIgnoreDirectoriesIsExact.Add(false);
             // Other entries must match the whole name, from ^ to $.
@@ -51,7 +52,7 @@ namespace EmptyFolderCleaner {
           string str = SettingsHelper.IgnoreDirectories[ii];
           if ((Module.IsValidDiretory(str)) && (Directory.Exists(str))) {
             RegexIgnoreDirectoriesIsExact.Add(true);
-            reg = new Regex("^(?:" + Module.RegexEscape(SettingsHelper.IgnoreDirectories[ii]) + ")", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
+            reg = new Regex("^(?:" + Module.RegexEscape(str.TrimEnd('\\', '/')) + @")(?:[\\/]|$)", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
           } else {
             RegexIgnoreDirectoriesIsExact.Add(false);
             reg = new Regex("^" + FixForWildcards(SettingsHelper.IgnoreDirectories[ii]) + "$", RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);

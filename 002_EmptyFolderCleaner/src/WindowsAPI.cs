@@ -125,6 +125,9 @@ namespace EmptyFolderCleaner {
     [DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto, SetLastError = true)]
     public static extern int GetWindowText(IntPtr hWnd, StringBuilder lpWindowText, int nMaxCount);
     
+    [DllImport("user32.dll", SetLastError = true)]
+    private static extern bool DestroyIcon(IntPtr hIcon);
+    
     [DllImport("shell32.dll")]
     public static extern IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes, ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
     
@@ -148,10 +151,12 @@ namespace EmptyFolderCleaner {
     public Icon GetApplicationIcon(string file) {
       Icon retVal = null;
       try {
-        // SHGFI_ICON | SHGFI_SMALLICON asks for a small icon handle in shinfo.hIcon. If
-        // Icon.FromHandle throws, the method returns null instead.
+        // SHGFI_ICON | SHGFI_SMALLICON asks for a small icon handle in shinfo.hIcon. The icon
+        // returned is a copy, so that handle is destroyed. If Icon.FromHandle throws, the method
+        // returns null instead.
         this.hImgSmall = SHGetFileInfo(file, 0, ref this.shinfo, ((uint)(Marshal.SizeOf(this.shinfo))), (SHGFI_ICON | SHGFI_SMALLICON));
-        retVal = System.Drawing.Icon.FromHandle(this.shinfo.hIcon);
+        retVal = (Icon)System.Drawing.Icon.FromHandle(this.shinfo.hIcon).Clone();
+        DestroyIcon(this.shinfo.hIcon);
       } catch {
         retVal = null;
       }

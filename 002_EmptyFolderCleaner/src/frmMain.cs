@@ -852,7 +852,7 @@ namespace EmptyFolderCleaner
 
         /// <summary>
         /// Restores the selected excluded entries. The list item and the tree node are brought back
-        /// as clones of what was saved when they were excluded.
+        /// as clones of what was saved when they were excluded, linked to each other again.
         /// </summary>
         private void includeToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -865,14 +865,19 @@ namespace EmptyFolderCleaner
                 // Exclude always adds to both in step, and this loop removes from both together.
                 ExcludedTreeViewParent etvp = lstExcludedTreeNodeParents[lvExcluded.SelectedItems[0].Index];
 
+                ListViewItem restored = null;
                 if (etvp.lvSource != null)
                 {
-                    lvDir.Items.Add((ListViewItem)etvp.lvSource.Clone()).ImageKey = etvp.tnExcluded.ImageKey;
+                    restored = lvDir.Items.Add((ListViewItem)etvp.lvSource.Clone());
+                    restored.ImageKey = etvp.tnExcluded.ImageKey;
                 }
+                // Each clone of the node below carries this link to the restored item.
+                etvp.tnExcluded.Tag = restored;
 
                 try
                 {
                     TreeNode clone = (TreeNode)etvp.tnExcluded.Clone();
+                    if (restored != null) restored.Tag = clone;
 
                     // When the saved parent is still in tvDir, the clone goes back under it.
                     // Otherwise the parent is searched by path, starting from the first root. If
@@ -890,6 +895,7 @@ namespace EmptyFolderCleaner
                         }
                         catch
                         {
+                            tvDir.Nodes.Add(clone);
                         }
 
                     }
@@ -897,6 +903,7 @@ namespace EmptyFolderCleaner
                 catch
                 {
                     TreeNode clone = (TreeNode)etvp.tnExcluded.Clone();
+                    if (restored != null) restored.Tag = clone;
                     tvDir.Nodes.Add(clone);
                 }
 
@@ -970,7 +977,7 @@ namespace EmptyFolderCleaner
                     etvp.lvExcluded = temp2;
                     etvp.tnExcluded = tn;
                     etvp.tnParent = tn.Parent;
-                    etvp.lvSource = (ListViewItem)temp.Clone();
+                    etvp.lvSource = (ListViewItem)realItem.Clone();
 
                     lstExcludedTreeNodeParents.Add(etvp);
 
@@ -1227,14 +1234,16 @@ namespace EmptyFolderCleaner
         }
 
         /// <summary>
-        /// Only the tree node's icon and the saved list change here. The linked lvDir item keeps
-        /// its "empty" or "trash" key, so it can still be collected for deletion.
+        /// The tree node, its linked lvDir item and the saved list change here, so the folder is
+        /// no longer collected for deletion.
         /// </summary>
         private void cmiProtectedTv_Click(object sender, EventArgs e)
         {
             if (tvDir.SelectedNode == null)
                 return;
             tvDir.SelectedNode.ImageKey = "protected";
+            if (tvDir.SelectedNode.Tag is ListViewItem)
+                ((ListViewItem)tvDir.SelectedNode.Tag).ImageKey = "protected";
             if (SettingsHelper.ProtectedDirectories.Contains(tvDir.SelectedNode.ToolTipText) == false)
                 SettingsHelper.ProtectedDirectories.Add(tvDir.SelectedNode.ToolTipText);
         }
@@ -1521,6 +1530,7 @@ namespace EmptyFolderCleaner
                 }
                 catch
                 {
+                    InFilterKeyDown = false;
                     Module.ShowMessage("Invalid regular expression !");
                     return;
                 }

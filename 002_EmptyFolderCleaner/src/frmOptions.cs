@@ -61,6 +61,8 @@ namespace EmptyFolderCleaner
         private Button btnCancel;
         private TabPage tabPage6;
         private ComboBox cmbUndo;
+        // The UndoFiles index of each cmbUndo entry.
+        private List<int> lstUndoIndexes = new List<int>();
         private LabelToolTip LabelToolTip11;
         private Button btnUndo;
         private Button btnDeleteBackup;
@@ -217,13 +219,14 @@ namespace EmptyFolderCleaner
             chkProtect.Checked = SettingsHelper.Protect;
             rdBackup.Checked = SettingsHelper.Backup;
             // Only backups whose zip and XML both still exist are listed. When some are skipped,
-            // combo indices no longer line up with UndoFiles indices, which both btnUndo_Click and
-            // cmbUndo_SelectedIndexChanged use directly.
+            // combo indices no longer line up with UndoFiles indices, so lstUndoIndexes keeps the
+            // UndoFiles index of each entry.
             for (var i = 0; i < SettingsHelper.UndoFiles.Count; i++)
             {
                 if (File.Exists(SettingsHelper.UndoFiles[i].ZipFile) && File.Exists(SettingsHelper.UndoFiles[i].XmlFile))
                 {
                     cmbUndo.Items.Add(SettingsHelper.UndoFiles[i].Date);
+                    lstUndoIndexes.Add(i);
                 }
             }
 
@@ -400,7 +403,7 @@ namespace EmptyFolderCleaner
                 // A fresh GUID folder name gives each undo its own working directory under the
                 // temp (or portable startup) folder.
                 var newFolder = tempFolder + "\\" + Guid.NewGuid().ToString();
-                var zipFile = SettingsHelper.UndoFiles[i].ZipFile;
+                var zipFile = SettingsHelper.UndoFiles[lstUndoIndexes[i]].ZipFile;
                 // The XML path is rebuilt from the zip's file name inside BackupFolderPath rather
                 // than taken from the stored XmlFile. With "C:\B\x\run1.zip" and BackupFolderPath
                 // "C:\B", this yields "C:\B\run1.xml". The ".zip".Length trim assumes the zip name
@@ -409,7 +412,7 @@ namespace EmptyFolderCleaner
                 xmlFile = xmlFile.Substring(0, xmlFile.Length - ".zip".Length);
                 xmlFile = xmlFile + ".xml";
 
-                Process p = new Process();
+                using Process p = new Process();
                 ProcessStartInfo psi = new ProcessStartInfo();
                 p.StartInfo = psi;
                 psi.FileName = Application.StartupPath + "\\DeleteEmptyFolders.exe";
@@ -432,12 +435,14 @@ namespace EmptyFolderCleaner
 
                 if (errors == string.Empty)
                 {
-                    // Removes index i from both the settings list and the combo. This keeps them
-                    // aligned only while combo indices match UndoFiles indices.
+                    // Removes the backup from the settings list and entry i from the combo; the
+                    // backups after it move down one place in the settings list.
                     var lst = SettingsHelper.UndoFiles;
-                    lst.RemoveAt(i);
+                    lst.RemoveAt(lstUndoIndexes[i]);
                     SettingsHelper.UndoFiles = lst;
 
+                    lstUndoIndexes.RemoveAt(i);
+                    for (var j = i; j < lstUndoIndexes.Count; j++) lstUndoIndexes[j]--;
                     cmbUndo.Items.RemoveAt(i);
                     cmbUndo.Text = "";
 
@@ -562,7 +567,7 @@ namespace EmptyFolderCleaner
             // A null resolver stops the document from loading external DTDs or entities while it
             // is parsed.
             doc.XmlResolver = null;
-            doc.Load( SettingsHelper.UndoFiles[cmbUndo.SelectedIndex].XmlFile );
+            doc.Load( SettingsHelper.UndoFiles[lstUndoIndexes[cmbUndo.SelectedIndex]].XmlFile );
             // Lists the text of every Folder element at any depth, one per line, as the contents
             // of the selected backup.
             var nodes = doc.SelectNodes("//Folder");

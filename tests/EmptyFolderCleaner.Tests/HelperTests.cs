@@ -84,6 +84,21 @@ namespace EmptyFolderCleaner.Tests
             Assert.StartsWith("Error could not Move to Directory : " + Path.Combine(root, "a"), result);
             Assert.True(File.Exists(bk + ".zip") && File.Exists(map) && Directory.Exists(Path.Combine(root, "tmp")));
         }
+
+        [Fact]
+        public void AResultFileThatCannotBeOpenedEndsTheRunWithoutACrash()
+        {
+            var root = Dirs.Make("a", "tmp/temp-efc.txt");
+            var psi = new ProcessStartInfo(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DeleteEmptyFolders.exe"), "\"" + Dirs.List(root, "a") + "\"");
+            psi.UseShellExecute = false;
+            psi.RedirectStandardError = true;
+            psi.EnvironmentVariables["TMPDIR"] = Path.Combine(root, "tmp");
+            using (var p = Process.Start(psi))
+            {
+                Assert.Equal("", p.StandardError.ReadToEnd());
+                p.WaitForExit();
+            }
+        }
     }
 
     static class Dirs

@@ -80,6 +80,8 @@ namespace EmptyFolderCleaner.Tests
             Assert.False(RegexHelper.IsIgnoreDirectory("/a/cache"));
             Assert.True(RegexHelper.IsIgnoreDirectory(root + "/exact/below"));
             Assert.False(RegexHelper.IsIgnoreDirectory("/elsewhere/exact"));
+            Assert.True(RegexHelper.IsIgnoreDirectory(root + "/exact"));
+            Assert.False(RegexHelper.IsIgnoreDirectory(root + "/exactly"));
             Assert.True(RegexHelper.IsJunkFile("old.BAK"));
             Assert.False(RegexHelper.IsJunkFile("old.bak.txt"));
             Assert.True(RegexHelper.IsProtectedFile("keep.md"));

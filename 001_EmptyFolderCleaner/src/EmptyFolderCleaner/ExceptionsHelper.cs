@@ -18,10 +18,11 @@ namespace EmptyFolderCleaner
         // Handle all exceptions in the same way.
         private static void myExceptionHandler(object sender, UnhandledExceptionEventArgs e)
         {
-            // Both handlers append only the message to Program.err and write it to the log.
+            // Both handlers append only the message to Program.err and write it to the log, if it
+            // is open.
             Exception ex = (Exception)e.ExceptionObject;
             Program.err += ex.Message + "\r\n";
-            Program.sw.WriteLine(ex.Message + "\r\n");
+            Program.sw?.WriteLine(ex.Message + "\r\n");
         }
 
         // Handle application thread exceptions.
@@ -29,7 +30,7 @@ namespace EmptyFolderCleaner
             object sender, System.Threading.ThreadExceptionEventArgs e)
         {
             Program.err += e.Exception.Message + "\r\n";
-            Program.sw.WriteLine(e.Exception.Message + "\r\n");
+            Program.sw?.WriteLine(e.Exception.Message + "\r\n");
         }
     }
 }

@@ -248,9 +248,10 @@ namespace EmptyFolderCleaner
             }
             finally
             {
-                sw.Flush();
-                sw.Close();
-                sw.Dispose();
+                // sw is still null if opening the log files failed.
+                sw?.Flush();
+                sw?.Close();
+                sw?.Dispose();
                 sw = null;
             }
 
