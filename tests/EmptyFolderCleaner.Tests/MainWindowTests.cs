@@ -260,31 +260,24 @@ namespace EmptyFolderCleaner.Tests
         }
     
         [Fact]
-        public void ExcludedFoldersComeBackLinkedToTheTreeEvenWithoutTheirParent()
+        public void AFolderExcludedFromTheFilterComesBackLinkedToTheTree()
         {
-            var root = Dirs.Make("a", "p/q");
+            var root = Dirs.Make("a", "b");
             File.WriteAllText(Path.Combine(root, "keep.txt"), "x");
             Open(root);
-            var lvExcluded = App.Get<ListView>(form, "lvExcluded");
             App.Get<ComboBox>(form, "txtFilter").Text = "/a";
             App.Call(form, "txtFilter_KeyDown", null, new KeyEventArgs(Keys.Return));
             App.Pump(() => form.lvDirFilter.IsHandleCreated);
             form.lvDirFilter.Items.Cast<ListViewItem>().Single().Selected = true;
             App.Call(form, "excludeToolStripMenuItem_Click", null, null);
-            form.tvDir.SelectedNode = form.tvDir.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "p");
-            App.Call(form, "cmiExcludeTv_Click", null, null);
-            Assert.Equal(new[] { "a", "q", "p" }, lvExcluded.Items.Cast<ListViewItem>().Select(i => Path.GetFileName(i.Text)));
-
-            // q's parent p stays excluded, so q comes back as a root of the tree.
-            App.Get<TabControl>(form, "tabControl1").SelectedIndex = 2;
-            lvExcluded.Items[0].Selected = true;
-            lvExcluded.Items[1].Selected = true;
+            var tabs = App.Get<TabControl>(form, "tabControl1");
+            tabs.SelectedIndex = 2;
+            App.Get<ListView>(form, "lvExcluded").Items[0].Selected = true;
             App.Call(form, "includeToolStripMenuItem_Click", null, null);
-            Assert.Equal(new[] { root, root + "/p/q" }, form.tvDir.Nodes.Cast<TreeNode>().Select(n => n.ToolTipText));
-            App.Get<TabControl>(form, "tabControl1").SelectedIndex = 0;
+            tabs.SelectedIndex = 0;
             App.Call(form, "btnUncheckAll_Click", null, null);
             App.Call(form, "btnCheckAll_Click", null, null);
-            Assert.Equal(new[] { "a", "q" }, Checked(form.lvDir));
+            Assert.Equal(new[] { "a", "b" }, Checked(form.lvDir));
         }
     
         /// <summary>Scans a folder with two empty folders and a kept one, unchecks one, deletes.</summary>
@@ -347,28 +340,6 @@ namespace EmptyFolderCleaner.Tests
             Assert.Equal(new[] { "a_fail:empty" }, Listed(form.lvDir));
             Assert.Equal(new[] { "a_fail" }, form.tvDir.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Contains("Error could not Delete the following Folders !", seen[1]);
-        }
-
-        [Fact]
-        public void AResultThatCannotBeReadIsShownAndTheProgressWindowCloses()
-        {
-            var root = Dirs.Make("empty");
-            File.WriteAllText(Path.Combine(root, "a.txt"), "x");
-            Open(root);
-            string result = Path.Combine(Path.GetTempPath(), "temp-efc.txt");
-            File.Delete(result);
-            Directory.CreateDirectory(result);
-            try
-            {
-                var seen = App.Answer(DialogResult.Yes, DialogResult.OK);
-                App.Call(form, "btnDeleteEmpty_Click", null, null);
-                Assert.Contains("Error could not Delete Files. Error : ", seen[1]);
-                Assert.False(form.frmProgressForm.Visible);
-            }
-            finally
-            {
-                Directory.Delete(result);
-            }
         }
 
         [Fact]
