@@ -92,14 +92,14 @@ namespace EmptyFolderCleaner
                 return false;
             }
 
-            string[] subdirectries = Directory.GetFiles(dir);
-            foreach (var sub in subdirectries)
+            string[] entries = Directory.GetFiles(dir);
+            foreach (var sub in entries)
             {
                 DeleteFile(sub);
             }
 
-            subdirectries = Directory.GetDirectories(dir);
-            foreach (var sub in subdirectries)
+            entries = Directory.GetDirectories(dir);
+            foreach (var sub in entries)
             {
                 DeleteDirectory(sub);
             }

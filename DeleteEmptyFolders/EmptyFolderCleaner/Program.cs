@@ -27,7 +27,7 @@ namespace EmptyFolderCleaner
             ExceptionsHelper.AddUnhandledExceptionHandlers();
 
             bool isportable = false;
-            string args5 = "";
+            string backupDir = "";
 
             // "portable" anywhere in the arguments puts both log files next to the executable
             // instead of the temp folder.
@@ -152,7 +152,7 @@ namespace EmptyFolderCleaner
                         if (args.Length >= 3 && args[1].ToLower() == "backup")
                         {
                             Directory.CreateDirectory(args[2]);
-                            args5 = args[2];
+                            backupDir = args[2];
                         }
 
                         using (StreamReader sr = new StreamReader(args[0]))
@@ -215,7 +215,7 @@ namespace EmptyFolderCleaner
                             {
                                 // Writes "<dir>.zip" beside the backup folder. A zip failure is
                                 // logged without stopping the steps below.
-                                ZipHelper.ZipBackup(args5 + ".zip", args5);
+                                ZipHelper.ZipBackup(backupDir + ".zip", backupDir);
                             }
                             catch (Exception ex)
                             {
@@ -224,16 +224,16 @@ namespace EmptyFolderCleaner
                             }
                             System.Threading.Thread.Sleep(500); 
 
-                            if (Directory.Exists(args5))
+                            if (Directory.Exists(backupDir))
                             {
                                 try
                                 {
-                                    DirectoryHelper.DeleteDirectory(args5);
+                                    DirectoryHelper.DeleteDirectory(backupDir);
                                 }
                                 catch (Exception ex)
                                 {
-                                    err += "Error could not delete Folder : " + args5 + " - " + ex.Message + "\r\n";
-                                    sw.WriteLine("Error could not delete Folder : " + args5 + " - " + ex.Message + "\r\n");
+                                    err += "Error could not delete Folder : " + backupDir + " - " + ex.Message + "\r\n";
+                                    sw.WriteLine("Error could not delete Folder : " + backupDir + " - " + ex.Message + "\r\n");
                                 }
                             }
                         }
