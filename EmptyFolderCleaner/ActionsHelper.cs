@@ -32,18 +32,18 @@ namespace EmptyFolderCleaner
 
             // For example, cmbkey "MD5Value" opens "Software\brimevio Software\Empty Folder
             // Cleaner\MD5Value" under HKCU, because AppRegKey ends with a backslash.
-            using Microsoft.Win32.RegistryKey rgkMircco =
+            using Microsoft.Win32.RegistryKey key =
                 Microsoft.Win32.Registry.CurrentUser.OpenSubKey(AppRegKey + cmbkey);
 
-            if (rgkMircco != null)
+            if (key != null)
             {
-                string[] values = rgkMircco.GetValueNames();
+                string[] values = key.GetValueNames();
 
                 for (int i = 0; i < values.Length; i++)
                 {
                         // Items are added in the order GetValueNames returns, which
                         // AddValueToComboBox writes newest first.
-                        cmb.Items.Add(rgkMircco.GetValue(values[i], ""));
+                        cmb.Items.Add(key.GetValue(values[i], ""));
                 }
             }
         }
@@ -57,13 +57,13 @@ namespace EmptyFolderCleaner
         {
             if (Module.Portable) return "";
 
-            using Microsoft.Win32.RegistryKey rgkMircco =
+            using Microsoft.Win32.RegistryKey key =
                 Microsoft.Win32.Registry.CurrentUser.OpenSubKey(AppRegKey);
 
             // A missing key or a missing value both come back as "", so callers cannot tell them
             // apart from a stored empty string.
-            if (rgkMircco != null)
-                return rgkMircco.GetValue(keystr, "").ToString();
+            if (key != null)
+                return key.GetValue(keystr, "").ToString();
             else
                 return "";
 
@@ -81,16 +81,16 @@ namespace EmptyFolderCleaner
             // was saved.
             if (Module.Portable) return false;
 
-            Microsoft.Win32.RegistryKey rgkMircco = null;
+            Microsoft.Win32.RegistryKey key = null;
             try
             {
-                rgkMircco =
+                key =
                     Microsoft.Win32.Registry.CurrentUser.OpenSubKey(AppRegKey, true);
 
-                if (rgkMircco != null)
-                    rgkMircco.SetValue(keystr, keyvalue);
+                if (key != null)
+                    key.SetValue(keystr, keyvalue);
 
-                return rgkMircco != null;
+                return key != null;
             }
             catch
             {
@@ -98,11 +98,11 @@ namespace EmptyFolderCleaner
             }
             finally
             {
-                // Close is guarded because rgkMircco is still null when the key was not opened or
+                // Close is guarded because key is still null when the key was not opened or
                 // the open threw.
                 try
                 {
-                    rgkMircco.Close();
+                    key.Close();
                 }
                 catch { }
             }
@@ -121,50 +121,50 @@ namespace EmptyFolderCleaner
 
             string comboText = cmb.Text;
 
-            Microsoft.Win32.RegistryKey rgkMircco = null;
+            Microsoft.Win32.RegistryKey key = null;
             try
             {                
                 // Stays true until the finally block resets it, so other code can tell that the
                 // Items.Clear and Add calls here come from repopulating, not from the user.
                 AddingCombo = true;
 
-                rgkMircco =
+                key =
                     Microsoft.Win32.Registry.CurrentUser.OpenSubKey(AppRegKey + cmbkey, true);
 
-                List<string> lstmrc = new List<string>();
+                List<string> lstValues = new List<string>();
 
                 // The list is cleared before the registry is read. If the key cannot be opened,
                 // the combo is left with no items.
                 cmb.Items.Clear();
 
-                if (rgkMircco != null)
+                if (key != null)
                 {
 
-                    string[] vnames = rgkMircco.GetValueNames();
+                    string[] vnames = key.GetValueNames();
 
                     for (int i = 0; i < vnames.Length; i++)
                     {
-                        lstmrc.Add(rgkMircco.GetValue(vnames[i], "").ToString());
+                        lstValues.Add(key.GetValue(vnames[i], "").ToString());
 
                         // Each value is deleted as it is read, so the key holds only what the loop
                         // below writes back.
-                        rgkMircco.DeleteValue(vnames[i]);
+                        key.DeleteValue(vnames[i]);
                     }
 
                     // Moves the current text to the front: stored ["a", "b", "c"] with text "b"
                     // becomes ["b", "a", "c"]. Remove drops only the first match and is
                     // case-sensitive, so "B" would be kept as a separate entry.
-                    lstmrc.Remove(comboText);
-                    lstmrc.Insert(0, comboText);
+                    lstValues.Remove(comboText);
+                    lstValues.Insert(0, comboText);
 
                     // All old values were deleted above, so the list is rewritten as "Value 0" to
                     // "Value 19". Only the 20 newest entries survive, and the rest are gone from
                     // the registry.
-                    for (int i = 0; i < lstmrc.Count && i < 20; i++)
+                    for (int i = 0; i < lstValues.Count && i < 20; i++)
                     {
-                        rgkMircco.SetValue("Value " + i.ToString(), lstmrc[i]);
+                        key.SetValue("Value " + i.ToString(), lstValues[i]);
 
-                        cmb.Items.Add(lstmrc[i]);
+                        cmb.Items.Add(lstValues[i]);
                     }
                 }
             }
@@ -173,10 +173,10 @@ namespace EmptyFolderCleaner
             }
             finally
             {
-                // Guarded for the same reason as in SetKeyValue: rgkMircco may still be null.
+                // Guarded for the same reason as in SetKeyValue: key may still be null.
                 try
                 {
-                    rgkMircco.Close();
+                    key.Close();
                 }
                 catch { }
 
@@ -198,90 +198,90 @@ namespace EmptyFolderCleaner
         {
             if (Module.Portable) return;
 
-            Microsoft.Win32.RegistryKey pr =
+            Microsoft.Win32.RegistryKey key =
                         Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
-            // sr keeps the parent key so that a missing child can be created on it after
-            // OpenSubKey returns null.
-            Microsoft.Win32.RegistryKey sr = pr;
+            // parentKey keeps the key one level up, so that a missing child can be created on it
+            // after OpenSubKey returns null.
+            Microsoft.Win32.RegistryKey parentKey = key;
             try
             {
                 // Opened writable so that subkeys can be created beneath it.
-                pr = pr.OpenSubKey("brimevio Software", true);
+                key = key.OpenSubKey("brimevio Software", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    pr = sr.CreateSubKey("brimevio Software");
+                    key = parentKey.CreateSubKey("brimevio Software");
                 }
-                // From here on sr points to the vendor key, and then to the application key after
-                // the next step.
-                sr = pr;
+                // From here on parentKey points to the vendor key, and then to the application key
+                // after the next step.
+                parentKey = key;
 
-                pr = pr.OpenSubKey("Empty Folder Cleaner", true);
+                key = key.OpenSubKey("Empty Folder Cleaner", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    pr = sr.CreateSubKey("Empty Folder Cleaner");
+                    key = parentKey.CreateSubKey("Empty Folder Cleaner");
                 }
-                sr = pr;
+                parentKey = key;
 
 
                 // Each combo history subkey is created if it is missing, so that
                 // AddValueToComboBox later finds a writable key to store into.
-                pr = sr.OpenSubKey("SplitInputFile", true);
+                key = parentKey.OpenSubKey("SplitInputFile", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    sr.CreateSubKey("SplitInputFile");
+                    parentKey.CreateSubKey("SplitInputFile");
                 }
 
-                pr = sr.OpenSubKey("SplitOutputFolder", true);
+                key = parentKey.OpenSubKey("SplitOutputFolder", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    sr.CreateSubKey("SplitOutputFolder");
+                    parentKey.CreateSubKey("SplitOutputFolder");
                 }
 
-                pr = sr.OpenSubKey("JoinFirstPartFile", true);
+                key = parentKey.OpenSubKey("JoinFirstPartFile", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    sr.CreateSubKey("JoinFirstPartFile");
+                    parentKey.CreateSubKey("JoinFirstPartFile");
                 }
 
-                pr = sr.OpenSubKey("JoinOutputFile", true);
+                key = parentKey.OpenSubKey("JoinOutputFile", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    sr.CreateSubKey("JoinOutputFile");
+                    parentKey.CreateSubKey("JoinOutputFile");
                 }
 
-                pr = sr.OpenSubKey("MD5InputFile", true);
+                key = parentKey.OpenSubKey("MD5InputFile", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    sr.CreateSubKey("MD5InputFile");
+                    parentKey.CreateSubKey("MD5InputFile");
                 }
 
-                pr = sr.OpenSubKey("MD5Value", true);
+                key = parentKey.OpenSubKey("MD5Value", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    sr.CreateSubKey("MD5Value");
+                    parentKey.CreateSubKey("MD5Value");
                 }
 
 
-                pr = sr.OpenSubKey("Email Accounts", true);
+                key = parentKey.OpenSubKey("Email Accounts", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    sr.CreateSubKey("Email Accounts");
+                    parentKey.CreateSubKey("Email Accounts");
                 }
 
-                pr = sr.OpenSubKey("Email To", true);
+                key = parentKey.OpenSubKey("Email To", true);
 
-                if (pr == null)
+                if (key == null)
                 {
-                    sr.CreateSubKey("Email To");
+                    parentKey.CreateSubKey("Email To");
                 }
             }
             finally
@@ -290,13 +290,13 @@ namespace EmptyFolderCleaner
                 // try block.
                 try
                 {
-                    if (pr != null)
+                    if (key != null)
                     {
-                        pr.Close();
+                        key.Close();
                     }
-                    if (sr != null)
+                    if (parentKey != null)
                     {
-                        sr.Close();
+                        parentKey.Close();
                     }
                 }
                 catch { }
@@ -359,18 +359,18 @@ namespace EmptyFolderCleaner
             MOVEFILE_FAIL_IF_NOT_TRACKABLE = 0x00000020
         }
 
-        private static bool FileShouldCheck(string file, List<string> lstind)
+        private static bool FileShouldCheck(string file, List<string> lstSelected)
         {
             file = file.ToLower();
 
-            for (int j = 0; j < lstind.Count; j++)
+            for (int j = 0; j < lstSelected.Count; j++)
             {
                 // The comparison is case-insensitive, matching the case-insensitive file system.
-                if (lstind[j].ToLower() == file)
+                if (lstSelected[j].ToLower() == file)
                 {
                     return true;
                 }
-                else if (Directory.Exists(lstind[j]) && file.StartsWith(lstind[j].ToLower().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
+                else if (Directory.Exists(lstSelected[j]) && file.StartsWith(lstSelected[j].ToLower().TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar))
                 {
                     return true;
                 }
@@ -453,22 +453,22 @@ namespace EmptyFolderCleaner
         /// <summary>
         /// Unlocks the selected locked files by unloading modules or closing handles
         /// </summary>
-        /// <param name="lstind">The list containing the selected files</param>
+        /// <param name="lstSelected">The list containing the selected files</param>
         /// <returns>The result of the cloase handle operation</returns>
-        public static UnlockSelectedLockedResult UnlockSelectedLocked(List<string> lstind)
+        public static UnlockSelectedLockedResult UnlockSelectedLocked(List<string> lstSelected)
         {
             UnlockSelectedLockedResult result = new UnlockSelectedLockedResult();
-            for (int i = 0; i < lstind.Count; i++)
+            for (int i = 0; i < lstSelected.Count; i++)
             {
-                // Reset for every selected item. Every lock entry under that item is tried, and su
-                // decides which result list the item goes into.
-                bool su = true;
+                // Reset for every selected item. Every lock entry under that item is tried, and
+                // succeeded decides which result list the item goes into.
+                bool succeeded = true;
                 for (int l = 0; l < frmMain.lst.Count; l++)
                 {
                     string _item = frmMain.lst[l].LockedFile;
 
                     // Selects entries whose path equals this selected item or lies beneath it.
-                    if (FileShouldCheck(_item, lstind.GetRange(i, 1)))
+                    if (FileShouldCheck(_item, lstSelected.GetRange(i, 1)))
                     {
                         try
                         {
@@ -476,7 +476,7 @@ namespace EmptyFolderCleaner
                             {
                                 if (!DetectOpenFiles.UnloadRemoteModule(frmMain.lst[l]))
                                 {
-                                    su = false;
+                                    succeeded = false;
                                     result.Success = false;
                                     result.err += TranslateHelper.Translate("Error. Could not close Handle of File") + " : " + frmMain.lst[l].LockedFile +
                                                 " - " + TranslateHelper.Translate("Process") + " : " + frmMain.lst[l].ProcessFilepath + "\n";
@@ -494,16 +494,16 @@ namespace EmptyFolderCleaner
                             result.Success = false;
                             result.err += TranslateHelper.Translate("Error. Could not close Handle of File") + " : " + frmMain.lst[l].LockedFile +
                                 " - " + TranslateHelper.Translate("Process") + " : " + frmMain.lst[l].ProcessFilepath + "\nError : " + ex.Message + "\n";
-                            su = false;
+                            succeeded = false;
                         }
                     }
                 }
-                if (su)
+                if (succeeded)
                 {
-                    result.lstsuc.Add(lstind[i]);
+                    result.lstsuc.Add(lstSelected[i]);
                 }
                 else
-                    result.lsterr.Add(lstind[i]);
+                    result.lsterr.Add(lstSelected[i]);
             }
             return result;
         }

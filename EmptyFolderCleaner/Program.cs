@@ -99,32 +99,32 @@ namespace EmptyFolderCleaner {
           }
         }
       } else {
-        Microsoft.Win32.RegistryKey RegistryKey1 = Microsoft.Win32.Registry.CurrentUser;
-        Microsoft.Win32.RegistryKey RegistryKey2 = Microsoft.Win32.Registry.CurrentUser;
+        Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser;
+        Microsoft.Win32.RegistryKey appKey = Microsoft.Win32.Registry.CurrentUser;
         string selectedLanguage = "";
         try {
           // Registry key names are case-insensitive, so both spellings refer to the same key.
-          RegistryKey1 = RegistryKey1.OpenSubKey("Software\\brimevio Software", true);
-          if (RegistryKey1 == null) {
-            RegistryKey1 = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\brimevio Software");
+          key = key.OpenSubKey("Software\\brimevio Software", true);
+          if (key == null) {
+            key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\brimevio Software");
           }
-          RegistryKey2 = RegistryKey1.OpenSubKey("Empty Folder Cleaner", true);
-          if (RegistryKey2 == null) {
-            RegistryKey2 = RegistryKey1.CreateSubKey("Empty Folder Cleaner");
+          appKey = key.OpenSubKey("Empty Folder Cleaner", true);
+          if (appKey == null) {
+            appKey = key.CreateSubKey("Empty Folder Cleaner");
           }
 
           // From here on both variables refer to the application's own key.
-          RegistryKey1.Close();
-          RegistryKey1 = RegistryKey2;
+          key.Close();
+          key = appKey;
           bool changeMenuCaption = false;
-          if (RegistryKey1.GetValue("Language") == null) {
+          if (key.GetValue("Language") == null) {
             frmLanguage frmLang = new frmLanguage();
             frmLang.ShowDialog();
-            RegistryKey1.SetValue("Language", frmLanguage.SelectedLanguageCode);
+            key.SetValue("Language", frmLanguage.SelectedLanguageCode);
             changeMenuCaption = true;
           }
-          if (RegistryKey1 != null && RegistryKey1.GetValue("Language") != null) {
-            selectedLanguage = RegistryKey1.GetValue("Language").ToString();
+          if (key != null && key.GetValue("Language") != null) {
+            selectedLanguage = key.GetValue("Language").ToString();
             Module.SelectedLanguage = selectedLanguage;
             if (selectedLanguage == "en-US") {
               System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.InvariantCulture;
@@ -146,14 +146,14 @@ namespace EmptyFolderCleaner {
           // Written only on the first choice, and after the culture is set, so the caption is
           // translated into the newly chosen language.
           if (changeMenuCaption) {
-            RegistryKey1.SetValue("Menu Item Caption", TranslateHelper.Translate("Remove Empty Folders"));
+            key.SetValue("Menu Item Caption", TranslateHelper.Translate("Remove Empty Folders"));
           }
 
         } catch (Exception ex) {
           Module.ShowError(ex);
         } finally {
-          RegistryKey1.Close();
-          RegistryKey2.Close();
+          key.Close();
+          appKey.Close();
         }
       }
     }
