@@ -141,17 +141,17 @@ namespace EmptyFolderCleaner
                     // check errors
                     string result = File.ReadAllText(tempPath + "\\temp-efc.txt");
                     // Result ends with "<errors>|||<count>|||". For "x|||2|||" the last "|||" is
-                    // at 5 and the one before it at 1, so indxInt = 4, the count is "2" and the
-                    // errors are "x". A missing result file throws, and the catch below reports
-                    // it.
-                    int indxTmpDel = result.LastIndexOf("|||");
-                    if (indxTmpDel >= 0)
+                    // at 5 and the one before it at 1, so indxCountStart = 4, the count is "2" and
+                    // the errors are "x". A missing result file throws, and the catch below
+                    // reports it.
+                    int indxCountEnd = result.LastIndexOf("|||");
+                    if (indxCountEnd >= 0)
                     {
-                        int indxInt = result.LastIndexOf("|||", indxTmpDel - 1) + 3;
-                        if (indxInt >= 0)
+                        int indxCountStart = result.LastIndexOf("|||", indxCountEnd - 1) + 3;
+                        if (indxCountStart >= 0)
                         {
-                            del = int.Parse(result.Substring(indxInt, indxTmpDel - indxInt));
-                            string errors = result.Substring(0, indxInt - 3);
+                            del = int.Parse(result.Substring(indxCountStart, indxCountEnd - indxCountStart));
+                            string errors = result.Substring(0, indxCountStart - 3);
                             err += errors;
                         }
 
@@ -169,24 +169,24 @@ namespace EmptyFolderCleaner
                             string delStr = result.Substring(indxStr, indxEnd - indxStr);
                             string[] delIndexes = delStr.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
 
-                            List<ListViewItem> lstRawToRemoveLV = new List<ListViewItem>();
-                            List<TreeNode> lstRawToRemoveTree = new List<TreeNode>();
+                            List<ListViewItem> lstItemsToRemove = new List<ListViewItem>();
+                            List<TreeNode> lstNodesToRemove = new List<TreeNode>();
                             for (int j = 0; j < delIndexes.Length; j++)
                             {
-                                int generatedIndex = 0;
+                                int index = 0;
                                 // Entries that are not integers are skipped.
-                                if (int.TryParse(delIndexes[j], out generatedIndex))
+                                if (int.TryParse(delIndexes[j], out index))
                                 {
-                                    generatedIndex = dirsBeforeSort.IndexOf(dirs[generatedIndex]);
-                                    lstRawToRemoveLV.Add(lstSelectedItemsLV[generatedIndex]);
-                                    lstRawToRemoveTree.Add(lstSelectedItemsTree[generatedIndex]);
+                                    index = dirsBeforeSort.IndexOf(dirs[index]);
+                                    lstItemsToRemove.Add(lstSelectedItemsLV[index]);
+                                    lstNodesToRemove.Add(lstSelectedItemsTree[index]);
                                 }
                             }
 
-                            for (int j = 0; j < lstRawToRemoveLV.Count; j++)
+                            for (int j = 0; j < lstItemsToRemove.Count; j++)
                             {
-                                frmMain.Instance.lvDir.Items.Remove(lstRawToRemoveLV[j]);
-                                lstRawToRemoveTree[j].Remove();
+                                frmMain.Instance.lvDir.Items.Remove(lstItemsToRemove[j]);
+                                lstNodesToRemove[j].Remove();
 
                                 // The filter list holds separate items, so matches are found by
                                 // their text.
@@ -194,7 +194,7 @@ namespace EmptyFolderCleaner
                                 {
                                     for (int k = 0; k < frmMain.Instance.lvDirFilter.Items.Count; k++)
                                     {
-                                        if (frmMain.Instance.lvDirFilter.Items[k].ToString() == lstRawToRemoveLV[j].ToString())
+                                        if (frmMain.Instance.lvDirFilter.Items[k].ToString() == lstItemsToRemove[j].ToString())
                                         {
                                             frmMain.Instance.lvDirFilter.Items.RemoveAt(k);
                                             break;
@@ -258,14 +258,14 @@ namespace EmptyFolderCleaner
 
                     // check errors
                     string result = File.ReadAllText(tempPath + "\\temp-efc.txt");
-                    int indxTmpDel = result.LastIndexOf("|||");
-                    if (indxTmpDel >= 0)
+                    int indxCountEnd = result.LastIndexOf("|||");
+                    if (indxCountEnd >= 0)
                     {
-                        int indxInt = result.LastIndexOf("|||", indxTmpDel - 1) + 3;
-                        if (indxInt >= 0)
+                        int indxCountStart = result.LastIndexOf("|||", indxCountEnd - 1) + 3;
+                        if (indxCountStart >= 0)
                         {
-                            del = int.Parse(result.Substring(indxInt, indxTmpDel - indxInt));
-                            string errors = result.Substring(0, indxInt - 3);
+                            del = int.Parse(result.Substring(indxCountStart, indxCountEnd - indxCountStart));
+                            string errors = result.Substring(0, indxCountStart - 3);
                             err += errors;
                         }
 
@@ -283,29 +283,29 @@ namespace EmptyFolderCleaner
                             string delStr = result.Substring(indxStr, indxEnd - indxStr);
                             string[] delIndexes = delStr.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
 
-                            List<ListViewItem> lstRawToRemoveLV = new List<ListViewItem>();
-                            List<TreeNode> lstRawToRemoveTree = new List<TreeNode>();
+                            List<ListViewItem> lstItemsToRemove = new List<ListViewItem>();
+                            List<TreeNode> lstNodesToRemove = new List<TreeNode>();
                             for (int j = 0; j < delIndexes.Length; j++)
                             {
-                                int generatedIndex = 0;
-                                if (int.TryParse(delIndexes[j], out generatedIndex))
+                                int index = 0;
+                                if (int.TryParse(delIndexes[j], out index))
                                 {
-                                    generatedIndex = dirsBeforeSort.IndexOf(dirs[generatedIndex]);
-                                    lstRawToRemoveLV.Add(lstSelectedItemsLV[generatedIndex]);
-                                    lstRawToRemoveTree.Add(lstSelectedItemsTree[generatedIndex]);
+                                    index = dirsBeforeSort.IndexOf(dirs[index]);
+                                    lstItemsToRemove.Add(lstSelectedItemsLV[index]);
+                                    lstNodesToRemove.Add(lstSelectedItemsTree[index]);
                                 }
                             }
 
-                            for (int j = 0; j < lstRawToRemoveLV.Count; j++)
+                            for (int j = 0; j < lstItemsToRemove.Count; j++)
                             {
-                                frmMain.Instance.lvDir.Items.Remove(lstRawToRemoveLV[j]);
-                                lstRawToRemoveTree[j].Remove();
+                                frmMain.Instance.lvDir.Items.Remove(lstItemsToRemove[j]);
+                                lstNodesToRemove[j].Remove();
 
                                 if (frmMain.Instance.lvDirFilter.Visible)
                                 {
                                     for (int k = 0; k < frmMain.Instance.lvDirFilter.Items.Count; k++)
                                     {
-                                        if (frmMain.Instance.lvDirFilter.Items[k].ToString() == lstRawToRemoveLV[j].ToString())
+                                        if (frmMain.Instance.lvDirFilter.Items[k].ToString() == lstItemsToRemove[j].ToString())
                                         {
                                             frmMain.Instance.lvDirFilter.Items.RemoveAt(k);
                                             break;

@@ -25,8 +25,8 @@ namespace EmptyFolderCleaner
         bool CheckSubdirectories = false;
         int EmptyCount = 0;
         int JunkCount = 0;
-        public List<string> lstdirz = new List<string>();
-        public List<string> lstdirzExclude = new List<string>();
+        public List<string> lstDirsToScan = new List<string>();
+        public List<string> lstDirsToExclude = new List<string>();
         public List<string> lstScannedDirs = new List<string>();
 
         int MaxScanDepth = -1;
@@ -269,8 +269,8 @@ namespace EmptyFolderCleaner
         /// </summary>
         private void btnScan_Click(object sender, EventArgs e)
         {
-            lstdirz = new List<string>();
-            lstdirzExclude = new List<string>();
+            lstDirsToScan = new List<string>();
+            lstDirsToExclude = new List<string>();
             lstTreeNode = new List<System.Windows.Forms.TreeNode>();
             lstExcludedTreeNodeParents = new List<ExcludedTreeViewParent>();
             lstScannedDirs = new List<string>();
@@ -284,20 +284,20 @@ namespace EmptyFolderCleaner
             
             for (int i = 0; i < checkedExpTree1.CheckedDirectories.Count; i++)
             {
-                lstdirz.Add(checkedExpTree1.CheckedDirectories[i]);
+                lstDirsToScan.Add(checkedExpTree1.CheckedDirectories[i]);
             }
 
             for (int i = 0; i < checkedExpTree1.InitialCheckedDirectories.Count; i++)
             {
-                lstdirz.Add(checkedExpTree1.InitialCheckedDirectories[i]);
+                lstDirsToScan.Add(checkedExpTree1.InitialCheckedDirectories[i]);
             }
 
             for (int i = 0; i < checkedExpTree1.ExplicitNotCheckedSubDirectories.Count; i++)
             {
-                lstdirzExclude.Add(checkedExpTree1.ExplicitNotCheckedSubDirectories[i]);
+                lstDirsToExclude.Add(checkedExpTree1.ExplicitNotCheckedSubDirectories[i]);
             }
 
-            if (lstdirz.Count == 0)
+            if (lstDirsToScan.Count == 0)
             {
                 Module.ShowMessage("Please specify at least one Directory to Scan !");
                 return;
@@ -331,9 +331,9 @@ namespace EmptyFolderCleaner
 
         private void bwScan_DoWork(object sender, DoWorkEventArgs e)
         {            
-            for (int i = 0; i < lstdirz.Count; i++)
+            for (int i = 0; i < lstDirsToScan.Count; i++)
             {
-                ScanDir(lstdirz[i], 0, null);
+                ScanDir(lstDirsToScan[i], 0, null);
             }            
         }
 
@@ -382,7 +382,7 @@ namespace EmptyFolderCleaner
 
                 // Only exact path matches are excluded. The folder's subtree is skipped along with
                 // it, because the recursion never starts.
-                if (lstdirzExclude.Contains(dir))
+                if (lstDirsToExclude.Contains(dir))
                 {
                     return false;
                 }
@@ -429,7 +429,6 @@ namespace EmptyFolderCleaner
                 bool ShowJunk = false;
                 bool ShowEmptyButSubs = false;
                 bool AddToNodes = false;
-                bool EmptyAdded = false;
                 string nodeType = "";
 
                 tn.Text = name;
@@ -629,7 +628,6 @@ namespace EmptyFolderCleaner
                 {
                     if (tn.ImageKey != "empty" && tn.ImageKey != "trash" && tn.ImageKey != "emptysubs")
                     {
-                        EmptyAdded = true;
                         if (tnparent != null)
                         {
                             tnparent.Nodes.Remove(tn);
@@ -673,7 +671,6 @@ namespace EmptyFolderCleaner
         bool FolderIsInProtectedList(string dir)
         {
             dir = dir.ToLower();
-            bool found = false;
             for (int i = 0; i < SettingsHelper.ProtectedDirectories.Count; i++)
             {
                 if (SettingsHelper.ProtectedDirectories[i].ToLower() == dir )
@@ -681,7 +678,7 @@ namespace EmptyFolderCleaner
                     return true;
                 }
             }
-            return found;
+            return false;
         }
 
         delegate void delUpdateStatus(string status);
@@ -1032,9 +1029,8 @@ namespace EmptyFolderCleaner
                 return;
 
             Module.ListDirectories = new List<string>();
-            List<string> delfiles = new List<string>();
-            List<ListViewItem> lstItemz = new List<ListViewItem>();
-            List<TreeNode> lstTreeNodez = new List<TreeNode>();
+            List<ListViewItem> lstSelectedItemsLV = new List<ListViewItem>();
+            List<TreeNode> lstSelectedItemsTree = new List<TreeNode>();
             // The three lists are built together, so the path, list item and tree node at a given
             // index always describe the same folder.
             for (int i = 0; i < lvDir.Items.Count; i++)
@@ -1044,9 +1040,9 @@ namespace EmptyFolderCleaner
                     if (lvDir.Items[i].ImageKey == "empty" || lvDir.Items[i].ImageKey == "trash")
                     {
                         Module.ListDirectories.Add(lvDir.Items[i].Text);
-                        lstItemz.Add(lvDir.Items[i]);
+                        lstSelectedItemsLV.Add(lvDir.Items[i]);
                         TreeNode t = (TreeNode)lvDir.Items[i].Tag;
-                        lstTreeNodez.Add(t);
+                        lstSelectedItemsTree.Add(t);
                     }
                 }
             }
@@ -1056,7 +1052,7 @@ namespace EmptyFolderCleaner
 
             try
             {
-                string s = DeleteHelper.Delete(Module.ListDirectories, lstItemz, lstTreeNodez);
+                DeleteHelper.Delete(Module.ListDirectories, lstSelectedItemsLV, lstSelectedItemsTree);
             }
             catch (Exception x)
             {
@@ -1384,7 +1380,6 @@ namespace EmptyFolderCleaner
             {
                 ProgressCount = 0;
 
-                long prevPos = 0;
                 string temppath;
 
                 // The portable build keeps the progress file next to the executable. Otherwise it
