@@ -634,16 +634,14 @@ namespace EmptyFolderCleaner
             }
             set
             {
-                List<string> pd = value;
-
                 // RemoveAll drops all children and attributes of the container before the list is
                 // rewritten, so the saved order matches the given list.
-                XmlNode deleteall = xmlhelper.doc.SelectSingleNode("//ProtectedDirectories");
-                deleteall.RemoveAll();
+                XmlNode listNode = xmlhelper.doc.SelectSingleNode("//ProtectedDirectories");
+                listNode.RemoveAll();
 
-                for (int x = 0; x < pd.Count; x++)
+                for (int x = 0; x < value.Count; x++)
                 {
-                    xmlhelper.AddChildToElement((XmlElement)deleteall, "ProtectedDirectory", pd[x].ToString());
+                    xmlhelper.AddChildToElement((XmlElement)listNode, "ProtectedDirectory", value[x]);
                 }
                 xmlhelper.Save();
                 Initialize();
@@ -685,19 +683,17 @@ namespace EmptyFolderCleaner
             }
             set
             {
-                List<UndoFile> pd = value;
+                XmlNode listNode = xmlhelper.doc.SelectSingleNode("//UndoFiles");
+                listNode.RemoveAll();
 
-                XmlNode deleteall = xmlhelper.doc.SelectSingleNode("//UndoFiles");
-                deleteall.RemoveAll();
-
-                for (int x = 0; x < pd.Count; x++)
+                for (int x = 0; x < value.Count; x++)
                 {
                     // The element text comes from the item's ToString, while the three fields are
                     // stored as attributes and are what the getter reads back.
-                    XmlElement elem = xmlhelper.AddChildToElement((XmlElement)deleteall, "UndoFile", pd[x].ToString());
-                    xmlhelper.AddAttributeToElement(elem, "Date", pd[x].Date);
-                    xmlhelper.AddAttributeToElement(elem, "ZipFile", pd[x].ZipFile);
-                    xmlhelper.AddAttributeToElement(elem, "XmlFile", pd[x].XmlFile);
+                    XmlElement elem = xmlhelper.AddChildToElement((XmlElement)listNode, "UndoFile", value[x].ToString());
+                    xmlhelper.AddAttributeToElement(elem, "Date", value[x].Date);
+                    xmlhelper.AddAttributeToElement(elem, "ZipFile", value[x].ZipFile);
+                    xmlhelper.AddAttributeToElement(elem, "XmlFile", value[x].XmlFile);
                 }
                 xmlhelper.Save();
                 Initialize();
@@ -736,16 +732,14 @@ namespace EmptyFolderCleaner
             }
             set
             {
-                List<string> pd = value;
-
                 // Clears the container's children and attributes, then writes one ProtectedFile
                 // element per entry.
-                XmlNode deleteall = xmlhelper.doc.SelectSingleNode("//ProtectedFiles");
-                deleteall.RemoveAll();
+                XmlNode listNode = xmlhelper.doc.SelectSingleNode("//ProtectedFiles");
+                listNode.RemoveAll();
 
-                for (int x = 0; x < pd.Count; x++)
+                for (int x = 0; x < value.Count; x++)
                 {
-                    xmlhelper.AddChildToElement((XmlElement)deleteall, "ProtectedFile", pd[x].ToString());
+                    xmlhelper.AddChildToElement((XmlElement)listNode, "ProtectedFile", value[x]);
                 }
                 xmlhelper.Save();
                 Initialize();
@@ -781,14 +775,12 @@ namespace EmptyFolderCleaner
             }
             set
             {
-                List<string> pd = value;
+                XmlNode listNode = xmlhelper.doc.SelectSingleNode("//JunkFiles");
+                listNode.RemoveAll();
 
-                XmlNode deleteall = xmlhelper.doc.SelectSingleNode("//JunkFiles");
-                deleteall.RemoveAll();
-
-                for (int x = 0; x < pd.Count; x++)
+                for (int x = 0; x < value.Count; x++)
                 {
-                    xmlhelper.AddChildToElement((XmlElement)deleteall, "JunkFile", pd[x].ToString());
+                    xmlhelper.AddChildToElement((XmlElement)listNode, "JunkFile", value[x]);
                 }
                 xmlhelper.Save();
                 Initialize();
@@ -825,14 +817,12 @@ namespace EmptyFolderCleaner
             }
             set
             {
-                List<string> pd = value;
+                XmlNode listNode = xmlhelper.doc.SelectSingleNode("//IgnoreDirectories");
+                listNode.RemoveAll();
 
-                XmlNode deleteall = xmlhelper.doc.SelectSingleNode("//IgnoreDirectories");
-                deleteall.RemoveAll();
-
-                for (int x = 0; x < pd.Count; x++)
+                for (int x = 0; x < value.Count; x++)
                 {
-                    xmlhelper.AddChildToElement((XmlElement)deleteall, "IgnoreDirectory", pd[x].ToString());
+                    xmlhelper.AddChildToElement((XmlElement)listNode, "IgnoreDirectory", value[x]);
                 }
                 xmlhelper.Save();
                 Initialize();
@@ -870,16 +860,14 @@ namespace EmptyFolderCleaner
             }
             set
             {
-                List<bool> pd = value;
-
                 // Rewrites the container from scratch, one IgnoreDirectoryExact element per value,
                 // in list order.
-                XmlNode deleteall = xmlhelper.doc.SelectSingleNode("//IgnoreDirectoriesExact");
-                deleteall.RemoveAll();
+                XmlNode listNode = xmlhelper.doc.SelectSingleNode("//IgnoreDirectoriesExact");
+                listNode.RemoveAll();
 
-                for (int x = 0; x < pd.Count; x++)
+                for (int x = 0; x < value.Count; x++)
                 {
-                    xmlhelper.AddChildToElement((XmlElement)deleteall, "IgnoreDirectoryExact", pd[x].ToString());
+                    xmlhelper.AddChildToElement((XmlElement)listNode, "IgnoreDirectoryExact", value[x].ToString());
                 }
                 xmlhelper.Save();
                 Initialize();
@@ -941,8 +929,7 @@ namespace EmptyFolderCleaner
 
             string[] stra = istr.Split(new string[] { "|||" }, StringSplitOptions.RemoveEmptyEntries);
 
-            List<string> temp = new List<string>();
-            temp = ArrayToListString(stra);
+            List<string> temp = ArrayToListString(stra);
 
             // IndexOf uses ordinal, case-sensitive equality, so "*.TMP" and "*.tmp" are kept as
             // separate entries.
@@ -991,8 +978,7 @@ namespace EmptyFolderCleaner
 
             string[] stra = istr.Split(new string[] { "|||" }, StringSplitOptions.RemoveEmptyEntries);
 
-            List<string> temp = new List<string>();
-            temp = ArrayToListString(stra);
+            List<string> temp = ArrayToListString(stra);
 
             if (temp.IndexOf(filter) >= 0)
             {
