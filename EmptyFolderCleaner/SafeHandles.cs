@@ -36,7 +36,7 @@ namespace EmptyFolderCleaner
         }
         protected override bool ReleaseHandle()
         {
-            return ProcessInfoHelper.CloseHandle((IntPtr)handle);
+            return ProcessInfoHelper.CloseHandle(handle);
         }
     }
 
@@ -58,7 +58,7 @@ namespace EmptyFolderCleaner
         }
         protected override bool ReleaseHandle()
         {
-            return ProcessInfoHelper.CloseHandle((IntPtr)handle);
+            return ProcessInfoHelper.CloseHandle(handle);
         }
     }
 }

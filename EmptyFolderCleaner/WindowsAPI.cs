@@ -168,7 +168,7 @@ namespace EmptyFolderCleaner {
     /// </summary>
     public string GetWindowFilePathFromHandle(IntPtr hwnd) {
       uint processId = 0;
-      uint res = GetWindowThreadProcessId(hwnd, out processId);
+      GetWindowThreadProcessId(hwnd, out processId);
       // VMRead and QueryInformation are the access rights GetModuleFileNameEx needs on the process
       // handle.
       IntPtr hProcess = OpenProcess((ProcessAccessFlags.VMRead | ProcessAccessFlags.QueryInformation), false, processId);
