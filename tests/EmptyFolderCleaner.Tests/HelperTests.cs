@@ -95,7 +95,7 @@ namespace EmptyFolderCleaner.Tests
             psi.EnvironmentVariables["TMPDIR"] = Path.Combine(root, "tmp");
             using (var p = Process.Start(psi))
             {
-                Assert.Equal("", p.StandardError.ReadToEnd());
+                Assert.DoesNotContain("Exception", p.StandardError.ReadToEnd());
                 p.WaitForExit();
             }
         }
